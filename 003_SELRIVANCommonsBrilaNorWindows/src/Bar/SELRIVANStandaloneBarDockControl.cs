@@ -1,0 +1,21 @@
+using DevExpress.XtraBars;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Links;
+
+namespace SELRIVAN.Commons.BrilaNor.Windows.Bar
+{
+    /// <summary>
+    /// SELRIVANStandaloneBarDockControl の概要の説明です
+    /// </summary>
+    public partial class SELRIVANStandaloneBarDockControl : StandaloneBarDockControl
+    {
+        /// <summary>
+        /// Library-named standalone bar dock with default behaviour.
+        /// </summary>
+        public SELRIVANStandaloneBarDockControl()
+          : base()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopControl.RemoteDesktop
+{
+    public class RemoteDesktopAgent
+    {
+    }
+}
