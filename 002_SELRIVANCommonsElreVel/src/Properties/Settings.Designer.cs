@@ -102,5 +102,23 @@ namespace SELRIVAN.Commons.ElreVel.Properties {
                 return ((string)(this["MailEncoding"]));
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string WOLAddress {
+            get {
+                return ((string)(this["WOLAddress"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("9")]
+        public int WOLPort {
+            get {
+                return ((int)(this["WOLPort"]));
+            }
+        }
     }
 }

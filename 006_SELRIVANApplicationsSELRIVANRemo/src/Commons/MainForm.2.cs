@@ -308,7 +308,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                         string connectName = String.Format(remoteDesktopSettings.DefaultCopyConnectionFormat, row.Name, serial);
                         userFilterSet.AddFilter(
                             table.NameColumn.ColumnName,
-                            SELRIVANCommon.FilterMethodEnum.EQUAL,
+                            SELRIVANCommon.FilterMethodEnum.Equals,
                             connectName);
                         // The lookup goes through the table's DefaultView RowFilter, and that
                         // filter is still set when the loop ends.

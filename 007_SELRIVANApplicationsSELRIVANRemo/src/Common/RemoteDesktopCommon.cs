@@ -841,12 +841,12 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.Common
                 if (parentID != System.Guid.Empty)
                 {
                     // Parents not null
-                    queryDataSet.AddFilter(table.ParentRowIDColumn.ColumnName, SELRIVANCommon.FilterMethodEnum.Equ, parentID);
+                    queryDataSet.AddFilter(table.ParentRowIDColumn.ColumnName, SELRIVANCommon.FilterMethodEnum.Equals, parentID);
                 }
                 else
                 {
                     // Parents is null
-                    queryDataSet.AddFilter(table.ParentRowIDColumn.ColumnName, SELRIVANCommon.FilterMethodEnum.Equ, null);
+                    queryDataSet.AddFilter(table.ParentRowIDColumn.ColumnName, SELRIVANCommon.FilterMethodEnum.Equals, null);
                 }
                 view.RowFilter = queryDataSet.GetFilter();
                 view.Sort = string.Format("{0} ASC", table.SortOrderColumn.ColumnName);
