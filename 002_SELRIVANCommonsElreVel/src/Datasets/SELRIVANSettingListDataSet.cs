@@ -73,11 +73,6 @@ namespace SELRIVAN.Commons.ElreVel.Datasets
                 get { return _ValueColumn; }
             }
 
-            public SettingTableRow this[int index]
-            {
-                get { return (SettingTableRow)this.Rows[index]; }
-            }
-
             public SettingTableRow NewSettingTableRow()
             {
                 return (SettingTableRow)this.NewRow();
