@@ -73,7 +73,7 @@ namespace SELRIVAN.Commons.ElreVel.Datasets
             {
                 return "#" + ((DateTime)value).ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
             }
-            if (value is bool || value is IConvertible && !(value is string) && !(value is char))
+            if (value is IConvertible && !(value is string) && !(value is char))
             {
                 return Convert.ToString(value, CultureInfo.InvariantCulture);
             }
