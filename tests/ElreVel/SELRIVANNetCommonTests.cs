@@ -27,7 +27,7 @@ namespace SELRIVANRemoteDesktop.Tests.ElreVel
         }
 
         [Fact]
-        public void MagicPacketReachesTheConfiguredAddress()
+        public async Task MagicPacketReachesTheConfiguredAddress()
         {
             // Mono reads no applicationSettings for a test domain (no entry assembly), so the
             // test sets WOLAddress/WOLPort on 002's Properties.Settings itself.
@@ -39,9 +39,9 @@ namespace SELRIVANRemoteDesktop.Tests.ElreVel
                 settings["WOLPort"] = ((IPEndPoint)listener.Client.LocalEndPoint).Port;
                 Task<UdpReceiveResult> receive = listener.ReceiveAsync();
                 SELRIVANNetCommon.SendWOLMagicPacket("00-11-22-33-44-55");
-                Assert.True(receive.Wait(5000));
+                Assert.Same(receive, await Task.WhenAny(receive, Task.Delay(5000)));
 
-                byte[] packet = receive.Result.Buffer;
+                byte[] packet = (await receive).Buffer;
                 Assert.Equal(102, packet.Length);
                 Assert.Equal(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, new byte[] { packet[0], packet[1], packet[2], packet[3], packet[4], packet[5] });
                 for (int i = 0; i < 16; i++)
