@@ -1,6 +1,7 @@
 using System.Configuration;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading.Tasks;
 using SELRIVAN.Commons.ElreVel.Commons;
 using SELRIVAN.Commons.ElreVel.Exceptions;
@@ -30,9 +31,10 @@ namespace SELRIVANRemoteDesktop.Tests.ElreVel
         public async Task MagicPacketReachesTheConfiguredAddress()
         {
             // Mono reads no applicationSettings for a test domain (no entry assembly), so the
-            // test sets WOLAddress/WOLPort on 002's Properties.Settings itself.
-            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(SELRIVANNetCommon).Assembly
-                .GetType("SELRIVAN.Commons.ElreVel.Properties.Settings").GetProperty("Default").GetValue(null);
+            // test sets WOLAddress/WOLPort on 002's Properties.Settings itself (loaded by
+            // SELRIVANCommon.Settings, as 002 loads it).
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(SELRIVANCommon)
+                .GetProperty("Settings", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             using (UdpClient listener = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 settings["WOLAddress"] = "127.0.0.1";

@@ -129,6 +129,22 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         private static SELRIVANLogWriter _LogWriter;
 
         /// <summary>
+        /// ElreVel の Properties.Settings。Mono は初回の読込を 2 つのスレッドで同時に行うと失敗するため、
+        /// 初回の読込はロックの中で行う。
+        /// </summary>
+        internal static Properties.Settings Settings
+        {
+            get
+            {
+                lock (_LogLock)
+                {
+                    string load = Properties.Settings.Default.LogLevel;
+                    return Properties.Settings.Default;
+                }
+            }
+        }
+
+        /// <summary>
         /// ログ出力オブジェクト。初回に Properties.Settings の LogFileName・LogLevel で作る。
         /// </summary>
         public static SELRIVANLogWriter LogWriter
@@ -139,7 +155,7 @@ namespace SELRIVAN.Commons.ElreVel.Commons
                 {
                     if (_LogWriter == null)
                     {
-                        Properties.Settings settings = Properties.Settings.Default;
+                        Properties.Settings settings = Settings;
                         SELRIVANLogWriter writer = new SELRIVANLogWriter();
                         SourceLevels level;
                         if (!Enum.TryParse(settings.LogLevel, true, out level))
@@ -166,7 +182,7 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         private static void LogWriter_OnSwitch(object sender, SELRIVANEventArgs e)
         {
             string logFile = (string)e.EventObject;
-            int counts = Properties.Settings.Default.LogSwitchCounts;
+            int counts = Settings.LogSwitchCounts;
             ((SELRIVANLogWriter)sender).Close();
             if (counts <= 0 || !File.Exists(logFile))
             {

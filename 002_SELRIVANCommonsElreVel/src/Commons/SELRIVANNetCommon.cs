@@ -72,7 +72,7 @@ namespace SELRIVAN.Commons.ElreVel.Commons
                     packet[6 + j * 6 + i] = b;
                 }
             }
-            Properties.Settings settings = Properties.Settings.Default;
+            Properties.Settings settings = SELRIVANCommon.Settings;
             using (UdpClient client = new UdpClient())
             {
                 client.EnableBroadcast = true;

@@ -37,11 +37,11 @@ namespace SELRIVAN.Commons.ElreVel.Settings
         }
 
         /// <summary>
-        /// メール送信時のエンコーディング名
+        /// メール送信時のエンコーディング名（既定は Properties.Settings の MailEncoding）
         /// </summary>
         public virtual string MailEncoding
         {
-            get { return Properties.Settings.Default.MailEncoding; }
+            get { return Commons.SELRIVANCommon.Settings.MailEncoding; }
         }
 
         /// <summary>
