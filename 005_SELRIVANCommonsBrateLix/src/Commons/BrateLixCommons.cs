@@ -113,7 +113,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                     var labelAfter = string.Empty;
                     if (address.IndexOf(">") < (address.Length - 1)) {
                         labelAfter =
-                            address.Substring(address.IndexOf(">"), (address.Length - address.IndexOf(">") - 1)).Trim();
+                            address.Substring(address.IndexOf(">") + 1, (address.Length - address.IndexOf(">") - 1)).Trim();
                         Byte[] tmpByte =
                             encoding.GetBytes(labelAfter);
                         labelAfter =
@@ -544,7 +544,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                         var labelAfter = string.Empty;
                         if (address.IndexOf(">") < (address.Length - 1)) {
                             labelAfter =
-                                address.Substring(address.IndexOf(">"), (address.Length - address.IndexOf(">") - 1)).Trim();
+                                address.Substring(address.IndexOf(">") + 1, (address.Length - address.IndexOf(">") - 1)).Trim();
                             Byte[] tmpByte =
                                 encoding.GetBytes(labelAfter);
                             labelAfter =
