@@ -206,7 +206,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                     }
                     if (row.IsScreenSizeTypeNull() == false)
                     {
-                        if (row.ScreenSizeType == Convert.ToInt32(RemoteDesktopCommon.ScreenSizeEnum.Original))
+                        if (row.ScreenSizeType == Convert.ToInt32(RemoteDesktopCommon.ScreenSizeEnum.Manual))
                         {
                             if (row.IsWidthNull() == false)
                             {

@@ -154,7 +154,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
             var settings = SELRIVANCommon.CreateInstance("SELRIVANSettings") as PelveNor.Common.RemoteDesktopSettings;
 
             row.RowID = System.Guid.NewGuid();
-            var screensizetype = Convert.ToInt32(PelveNor.Common.RemoteDesktopCommon.ScreenSizeEnum.Custom);
+            var screensizetype = Convert.ToInt32(PelveNor.Common.RemoteDesktopCommon.ScreenSizeEnum.FitToForm);
             var issmartsizing = true;
             var colordepth = System.Windows.Forms.Screen.PrimaryScreen.BitsPerPixel;
             // 6 matches the last entry of the connection-type list built in InitSettingForm.
@@ -566,7 +566,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                 if (!this.dataScreenSizeType.IsNull())
                 {
                     var sizetype = Convert.ToInt32(this.dataScreenSizeType.EditValue);
-                    if (sizetype == Convert.ToInt32(PelveNor.Common.RemoteDesktopCommon.ScreenSizeEnum.Preset))
+                    if (sizetype == Convert.ToInt32(PelveNor.Common.RemoteDesktopCommon.ScreenSizeEnum.Manual))
                     {
                         this.trackScreenSize.Enabled = true;
                         this.dataWidth.Enabled = true;
@@ -642,14 +642,14 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                             }
                         }
                     }
-                    else if (sizetype == Convert.ToInt32(PelveNor.Common.RemoteDesktopCommon.ScreenSizeEnum.Fullscreen))
+                    else if (sizetype == Convert.ToInt32(PelveNor.Common.RemoteDesktopCommon.ScreenSizeEnum.FullScreen))
                     {
                         this.trackScreenSize.Enabled = false;
                         this.dataWidth.Enabled = false;
                         this.dataHeight.Enabled = false;
                         this.dataIsSmartSizing.Enabled = false;
                     }
-                    else if (sizetype == Convert.ToInt32(PelveNor.Common.RemoteDesktopCommon.ScreenSizeEnum.Custom))
+                    else if (sizetype == Convert.ToInt32(PelveNor.Common.RemoteDesktopCommon.ScreenSizeEnum.FitToForm))
                     {
                         this.trackScreenSize.Enabled = false;
                         this.dataWidth.Enabled = false;

@@ -71,8 +71,8 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                 if (row != null)
                 {
                     // バージョン
-                    RemoteDesktopCommon.MBCRDCVersionEnum rdcVersion = RemoteDesktopCommon.MBCRDCVersionEnum.NONE;
-                    // The version falls back to NONE when there is no settings row, the stored
+                    RemoteDesktopCommon.MBCRDCVersionEnum rdcVersion = RemoteDesktopCommon.MBCRDCVersionEnum.NoVersion;
+                    // The version falls back to NoVersion when there is no settings row, the stored
                     // number is null, or the number is not a defined MBCRDCVersionEnum value. The
                     // settings form is chosen by that version.
                     if (RemoteDesktopCommon.SettingDataRow != null &&
@@ -783,7 +783,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                     {
                         if (form.ShowDialog() == DialogResult.OK)
                         {
-                            string password = "YOUR_CRYPTO_KEY";
+                            string password = RemoteDesktopCommon.PASSWORD_KEY;
                             // When the password form returns no password, or decrypting it throws,
                             // the initial value is used without a message.
                             if (form.ReturnCodes.Contains("Password"))
@@ -791,7 +791,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                                 try
                                 {
                                     byte[] encPassword = (byte[])form.ReturnCodes["Password"];
-                                    password = SELRIVANCommon.GetAESDecryptedString("YOUR_CRYPTO_KEY", encPassword);
+                                    password = SELRIVANCommon.GetAESDecryptedString(RemoteDesktopCommon.PASSWORD_KEY, encPassword);
                                 }
                                 catch
                                 {

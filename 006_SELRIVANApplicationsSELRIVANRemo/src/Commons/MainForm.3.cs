@@ -59,7 +59,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                         {
                             // Starts as the fixed key, so the export still gets a password when
                             // the dialog returns none or decryption throws.
-                            string strPassword = @"<SETTINGS_ENCRYPTION_KEY>";
+                            string strPassword = RemoteDesktopCommon.PASSWORD_KEY;
                             if (ps_Form.ReturnCodes.Contains("Password"))
                             {
                                 try
@@ -68,7 +68,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                                     // The dialog returns the password as bytes encrypted with the
                                     // same fixed key. If decrypting throws, the fixed key from
                                     // above is kept.
-                                    strPassword = SELRIVANCommon.GetAESDecryptedString("<SETTINGS_ENCRYPTION_KEY>", bPass);
+                                    strPassword = SELRIVANCommon.GetAESDecryptedString(RemoteDesktopCommon.PASSWORD_KEY, bPass);
                                 }
                                 catch
                                 {
@@ -464,18 +464,18 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                     // Set
                     row.IsConnected = form.IsConnected;
                     // ObjectTypeIndex is "None" => don't care
-                    if (row.IsObjectTypeIndexNull() == false && row.ObjectTypeIndex.Equals(RemoteDesktopCommon.ObjectTypeEnum.None) == false)
+                    if (row.IsObjectTypeIndexNull() == false && row.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.Folder) == false)
                     {
                         // is not "Group"
-                        if (row.ObjectTypeIndex.Equals(RemoteDesktopCommon.ObjectTypeEnum.Group) == false)
+                        if (row.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.FolderOpened) == false)
                         {
                             if (row.IsConnected)
                             {
-                                row.ObjectTypeIndex = (int)RemoteDesktopCommon.ObjectTypeEnum.OnLine;
+                                row.ObjectTypeIndex = (int)RemoteDesktopCommon.ObjectTypeEnum.PCConnected;
                             }
                             else
                             {
-                                row.ObjectTypeIndex = (int)RemoteDesktopCommon.ObjectTypeEnum.OffLine;
+                                row.ObjectTypeIndex = (int)RemoteDesktopCommon.ObjectTypeEnum.PCDisconnected;
                             }
                         }
                     }
@@ -550,10 +550,10 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                             if (row.IsObjectTypeIndexNull() == false)
                             {
                                 // Check row->ObjectTypeIndex is not None
-                                if (row.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.None) == false)
+                                if (row.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.Folder) == false)
                                 {
                                     // Check row->ObjectTypeIndex is not Group
-                                    if (row.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.Group) == false)
+                                    if (row.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.FolderOpened) == false)
                                     {
                                         // Check CacheForms
                                         if (CacheForms.Contains(row))

@@ -24,7 +24,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons {
     using SELRIVAN.Commons.BraveLix.Bases.Forms;
 
     public partial class MainForm : SELRIVANMainFormBase {
-        private const string SETTING_FILE_DEFAULT_PASSWORD = "SETTING_FILE_KEY_PLACEHOLDER";
+        private const string SETTING_FILE_DEFAULT_PASSWORD = RemoteDesktopCommon.PASSWORD_KEY;
 
         private void selrivanTreeList1_DragDrop(object sender, DragEventArgs e) {
             try {

@@ -671,14 +671,14 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                                 new SELRIVANException(string.Format(RemoteDesktopMessage.ERR_REQUIREDTOINPUTFORSMTP, RemoteDesktopMessage.ITEM_USERNAME));
                             }
                             // ●▲PW
-                            string baseKey = "ALERT_MAIL_KEY_PLACEHOLDER";
+                            string baseKey = RemoteDesktopCommon.PASSWORD_KEY;
                             try
                             {
                                 // If decrypting the setting-file password fails, baseKey keeps its
                                 // initial value.
                                 if (!drow.IsSettingFilePasswordNull())
                                 {
-                                    baseKey = SELRIVANCommon.GetAESDecryptedString("ALERT_MAIL_KEY_PLACEHOLDER", drow.SettingFilePassword);
+                                    baseKey = SELRIVANCommon.GetAESDecryptedString(RemoteDesktopCommon.PASSWORD_KEY, drow.SettingFilePassword);
                                 }
                             }
                             catch

@@ -331,7 +331,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
         /// </summary>
         public string GetSystemPassword()
         {
-            string p = "SYSTEM_PASSWORD_PLACEHOLDER";
+            string p = RemoteDesktopCommon.PASSWORD_KEY;
             if (RemoteDesktopCommon.SettingDataRow != null)
             {
                 if (!RemoteDesktopCommon.SettingDataRow.IsSettingFilePasswordNull())
@@ -666,11 +666,11 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
         {
             try
             {
-                // The value stays Invalid when there is no settings row or no version number, or
+                // The value stays NoVersion when there is no settings row or no version number, or
                 // when the stored number is not a member of the enum. The setting form factory
                 // receives that value.
                 RemoteDesktopCommon.MBCRDCVersionEnum cv =
-                    RemoteDesktopCommon.MBCRDCVersionEnum.Invalid;
+                    RemoteDesktopCommon.MBCRDCVersionEnum.NoVersion;
                 if (RemoteDesktopCommon.SettingDataRow != null)
                 {
                     if (!RemoteDesktopCommon.SettingDataRow.IsMBCRDCVersionNoNull())

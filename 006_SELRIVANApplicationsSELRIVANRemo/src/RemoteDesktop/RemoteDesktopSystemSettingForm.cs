@@ -273,11 +273,11 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop
         keyValueRow = selrivanKeyValueTable.NewSettingTableRow();
         // Version choices are stored as the enum's integer value in text form, because
         // MBCRDCVersionNo binds to the Value column.
-        keyValueRow.Value = Convert.ToInt32(RemoteDesktopCommon.MBCRDCVersionEnum.RDP6).ToString();
+        keyValueRow.Value = Convert.ToInt32(RemoteDesktopCommon.MBCRDCVersionEnum.V6).ToString();
         keyValueRow.Name = RemoteDesktopMessage.ITEM_RDCVER_6;
         selrivanKeyValueTable.Rows.Add(keyValueRow);
         keyValueRow = selrivanKeyValueTable.NewSettingTableRow();
-        keyValueRow.Value = Convert.ToInt32(RemoteDesktopCommon.MBCRDCVersionEnum.RDP3).ToString();
+        keyValueRow.Value = Convert.ToInt32(RemoteDesktopCommon.MBCRDCVersionEnum.V3).ToString();
         keyValueRow.Name = RemoteDesktopMessage.ITEM_RDCVER_3;
         selrivanKeyValueTable.Rows.Add(keyValueRow);
 
