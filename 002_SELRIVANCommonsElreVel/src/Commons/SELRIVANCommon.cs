@@ -405,7 +405,8 @@ namespace SELRIVAN.Commons.ElreVel.Commons
             }
             foreach (DictionaryEntry entry in rows)
             {
-                if (!sourceKeys.ContainsKey(entry.Key))
+                // 親の行と一緒に削除された追加行（Detached）はもう表に無い
+                if (!sourceKeys.ContainsKey(entry.Key) && ((DataRow)entry.Value).RowState != DataRowState.Detached)
                 {
                     table.Rows.Remove((DataRow)entry.Value);
                 }
