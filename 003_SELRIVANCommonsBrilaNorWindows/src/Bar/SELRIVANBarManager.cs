@@ -8,9 +8,7 @@ using System.Windows.Forms.Design;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Links;
 using DevExpress.XtraBars.Utils;
 using DevExpress.XtraBars.ViewInfo;
 using DevExpress.XtraEditors;
@@ -70,7 +68,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Bar
         /// Reads the non-public ViewInfo by reflection; throws if the property is absent or the bar
         /// has no view info yet.
         /// </summary>
-        public static Rectangle GetBounds(Bar bar)
+        public static Rectangle GetBounds(DevExpress.XtraBars.Bar bar)
         {
             Rectangle rect = Rectangle.Empty;
             PropertyInfo info = bar.GetType().GetProperty(

@@ -1,6 +1,5 @@
 using DevExpress.XtraBars;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Links;
 
 namespace SELRIVAN.Commons.BrilaNor.Windows.Bar
 {

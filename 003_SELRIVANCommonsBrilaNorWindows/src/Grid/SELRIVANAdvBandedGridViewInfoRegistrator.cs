@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Controls;
@@ -13,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-using DevExpress.XtraGrid.Drawing;
 
 using DevExpress.XtraEditors.Repository;
 using SELRIVAN.Commons.BrilaNor.Common;

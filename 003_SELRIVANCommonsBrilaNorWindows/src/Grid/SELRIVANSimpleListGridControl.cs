@@ -3,22 +3,14 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.ViewInfo;
 
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Blending;
-using DevExpress.XtraGrid.Design;
-using DevExpress.XtraGrid.Drawing;
-using DevExpress.XtraGrid.Handler;
-using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Base.Handler;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Utils.Menu;
 
 namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
   [System.ComponentModel.Description("A data-aware control that displays data in one of several views, enables editing data, provides data filtering, sorting, grouping and summary calculation features.")]

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using GC = System.Globalization.CultureInfo;
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 
 namespace SELRIVAN.Commons.BrilaNor.Windows.Input

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using System.Drawing.Design;
 
 using SELRIVAN.Commons.BrilaNor.Interfaces;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DevExpress.Utils;
 using DevExpress.XtraPivotGrid;
-using DevExpress.Utils.Serializing;
 
 using SELRIVAN.Commons.BrilaNor.Interfaces;
 
