@@ -130,8 +130,8 @@ namespace DevExpress.XtraEditors
             switch (Inner)
             {
                 case NumericUpDown number:
+                    number.Value = Math.Max(number.Minimum, Math.Min(number.Maximum, empty ? 0 : Convert.ToDecimal(value)));
                     if (empty) number.Text = "";
-                    else number.Value = Math.Max(number.Minimum, Math.Min(number.Maximum, Convert.ToDecimal(value)));
                     break;
                 case DateTimePicker date:
                     if (date.ShowCheckBox) date.Checked = !empty;

@@ -175,6 +175,7 @@ namespace DevExpress.XtraLayout
         private LayoutControlGroup root;
         private bool arranging;
         private readonly Dictionary<BaseLayoutItem, Control> decorations = new Dictionary<BaseLayoutItem, Control>();
+        private readonly List<Control> frames = new List<Control>();
 
         public bool AllowCustomizationMenu { get; set; } = true;
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
@@ -214,7 +215,12 @@ namespace DevExpress.XtraLayout
             if (root == null || arranging) return;
             arranging = true;
             SuspendLayout();
-            try { Arrange(root, Point.Empty, true); }
+            try
+            {
+                Arrange(root, Point.Empty, true);
+                // Frames and tab headers lie under the controls, an outer one under the inner ones.
+                foreach (Control frame in frames) frame.SendToBack();
+            }
             finally
             {
                 ResumeLayout(false);
@@ -228,12 +234,14 @@ namespace DevExpress.XtraLayout
             return item.Children.Select(child => Find(child, control)).FirstOrDefault(found => found != null);
         }
 
-        // Children sit centred across the group's width and against its bottom; what is left above is the caption or tab headers.
+        // Children sit centred across the group's width; in a framed or tabbed group they sit against its bottom,
+        // what is left above being the caption or the tab headers.
         private static Point Inset(BaseLayoutItem group)
         {
             Size extent = group.Children.Aggregate(Size.Empty, (size, child) => new Size(Math.Max(size.Width, child.Location.X + child.Size.Width), Math.Max(size.Height, child.Location.Y + child.Size.Height)));
             int x = Math.Max(0, (group.Size.Width - extent.Width) / 2);
-            return new Point(x, Math.Max(0, group.Size.Height - extent.Height - x));
+            bool framed = group is TabbedControlGroup || (group is LayoutControlGroup plain && plain.GroupBordersVisible && !(plain.Parent is TabbedControlGroup));
+            return new Point(x, framed ? Math.Max(0, group.Size.Height - extent.Height - x) : x);
         }
 
         private T Decoration<T>(BaseLayoutItem item) where T : Control, new()
@@ -243,7 +251,8 @@ namespace DevExpress.XtraLayout
                 control = new T();
                 decorations[item] = control;
                 Controls.Add(control);
-                control.SendToBack();
+                if (control is Label) control.BringToFront();
+                else frames.Insert(0, control);
                 if (control is TabControl tabs) tabs.SelectedIndexChanged += (s, e) => { if (!arranging) ((TabbedControlGroup)item).SelectedTabPageIndex = tabs.SelectedIndex; };
             }
             return (T)control;
