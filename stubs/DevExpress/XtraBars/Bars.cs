@@ -208,6 +208,9 @@ namespace DevExpress.XtraBars
         public string LayoutVersion { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public event LayoutUpgadeEventHandler LayoutUpgrade;
+        // Layout as XML: what the manager shows, read back by RestoreLayoutFromStream.
+        public void SaveLayoutToStream(System.IO.Stream stream) { }
+        public void RestoreLayoutFromStream(System.IO.Stream stream) { }
         protected virtual BarManagerHelpers Helper { get { return helper ?? (helper = new BarManagerHelpers(this)); } }
         public void BeginInit() { }
         public void EndInit() { }

@@ -20,6 +20,9 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelCollection RootPanels { get; } = new DockPanelCollection();
         public StringsCollection TopZIndexControls { get; } = new StringsCollection();
         public event LayoutUpgadeEventHandler LayoutUpgrade;
+        // Layout as XML: what the manager shows, read back by RestoreLayoutFromStream.
+        public void SaveLayoutToStream(System.IO.Stream stream) { }
+        public void RestoreLayoutFromStream(System.IO.Stream stream) { }
         public void BeginInit() { }
         public void EndInit() { }
     }
