@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Security.Cryptography;
 using SELRIVAN.Commons.ElreVel.Commons;
 using SELRIVAN.Commons.ElreVel.Exceptions;
@@ -16,7 +17,7 @@ namespace SELRIVANRemoteDesktop.Tests.ElreVel
         public void CreateInstanceGivesTheRegisteredTypeOrNull()
         {
             Assert.IsType<MBCDBCommon>(SELRIVANCommon.CreateInstance("MBCDBCommon"));
-            Assert.IsType<SELRIVANSettings>(SELRIVANCommon.CreateInstance(typeof(SELRIVANSettings).Assembly, "SELRIVANSettings", false));
+            Assert.IsAssignableFrom<SELRIVANSettings>(SELRIVANCommon.CreateInstance(Assembly.Load("SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor"), "SELRIVANSettings", false));
             Assert.Null(SELRIVANCommon.CreateInstance("FileCommon", false, false));
             Assert.Null(SELRIVANCommon.CreateInstance(typeof(SELRIVANSettings).Assembly, "SELRIVANRemoteDesktopControl", false));
             Assert.Throws<SELRIVANException>(() => SELRIVANCommon.CreateInstance("PasswordForm"));

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using SELRIVAN.Commons.ElreVel.Commons;
 using SELRIVAN.Commons.ElreVel.Interfaces;
 using SELRIVAN.Commons.BrilaNor.Windows.Input;
-using SELRIVAN.Commons.BrilaNor.Windows.Data;
 using SELRIVAN.Commons.BrilaNor.Windows.Layout;
 using SELRIVAN.Commons.BraveLix.Commons;
 using SELRIVAN.Commons.BraveLix.Interfaces.Forms;

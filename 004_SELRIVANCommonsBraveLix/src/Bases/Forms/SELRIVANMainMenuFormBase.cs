@@ -8,11 +8,9 @@ using System.Windows.Forms;
 
 using SELRIVAN.Commons;
 using SELRIVAN.Commons.BrilaNor.Windows.Input;
-using SELRIVAN.Commons.BrilaNor.Windows.Layout.Containers;
 using SELRIVAN.Commons.BraveLix.Interfaces.Forms;
 using SELRIVAN.Commons.ElreVel.Commons;
 using SELRIVAN.Commons.ElreVel.Interfaces;
-using SELRIVAN.Commons.ElreVel.Enums;
 
 namespace SELRIVAN.Commons.BraveLix.Bases.Forms
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using SELRIVAN.Commons.SELRIVANException.Tools.Functions;
 using SELRIVAN.Commons.BrilaNor.Windows.Grid;
 
 namespace SELRIVAN.Commons.BraveLix.Tools.Forms
@@ -30,15 +29,15 @@ namespace SELRIVAN.Commons.BraveLix.Tools.Forms
             {
                 // Going by the designer captions, Type1 copies the selected cells, Type2 the
                 // selected rows and Type3 all rows.
-                ans.CopyType = SELRIVANGridCopyParameter.CopyTypeEnum.Type1;
+                ans.CopyType = SELRIVANGridCopyParameter.CopyTypeEnum.CurrentSelection;
             }
             else if (this.dataCopyType2.Checked)
             {
-                ans.CopyType = SELRIVANGridCopyParameter.CopyTypeEnum.Type2;
+                ans.CopyType = SELRIVANGridCopyParameter.CopyTypeEnum.CurrentSelectedRow;
             }
             else if (this.dataCopyType3.Checked)
             {
-                ans.CopyType = SELRIVANGridCopyParameter.CopyTypeEnum.Type3;
+                ans.CopyType = SELRIVANGridCopyParameter.CopyTypeEnum.AllRow;
             }
 
             // 返り値
