@@ -7,7 +7,6 @@ using DevExpress.XtraBars;
 
 using SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.Common;
 using SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.RemoteDesktop;
-using SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Presentation;
 using DevExpress.XtraTreeList.Nodes;
 using System.Data;
 using SELRIVAN.Commons.ElreVel.Events;
@@ -20,16 +19,11 @@ using DevExpress.XtraTabbedMdi;
 using SELRIVAN.Commons.ElreVel.Commons;
 using System.Collections.Generic;
 
-using SELRIVAN.Commons.ElreVel.Helpers;
-using SELRIVAN.Protocols.BrateLix.SELRIVANRemoteDesktop;
 
-using SELRIVAN.Commons.BrilaNor.Dialogs.Files;
 
 using System.IO.Compression;
 
-using SELRIVAN.Commons.ElreVel.Api.Drawing;
 
-using SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Utils;
 using RemoteDesktopTableRow = SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.RemoteDesktop.SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow;
 #endregion
 
@@ -424,10 +418,10 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                 barStatus.Caption = statusText;
 
                 // is not null
-                if (j != null)
+                if (OnStatusChanged != null)
                 {
                     // Invoke
-                    j(sender, new SELRIVANEventArgs(statusText));
+                    OnStatusChanged(sender, new SELRIVANEventArgs(statusText));
 
                 }
             }

@@ -12,7 +12,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Nodes.Operations;
 
 using SELRIVAN.Commons.ElreVel.Commons;
 using SELRIVAN.Commons.ElreVel.Exceptions;
@@ -22,17 +21,14 @@ using SELRIVAN.Commons.BrateLix.Commons;
 using SELRIVAN.Commons.BrateLix.Exceptions;
 using SELRIVAN.Commons.BrateLix.SMTP;
 
-using SELRIVAN.Commons.BrilaNor.Windows.Common;
 
 using SELRIVAN.Commons.BraveLix.Bases.Forms;
-using SELRIVAN.Commons.BraveLix.Bases.FormItems;
 using SELRIVAN.Commons.BraveLix.Commons;
 
 using SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.Common;
 
 using SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.RemoteDesktop;
 
-using SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.ClientCommon;
 using SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop;
 
 namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons

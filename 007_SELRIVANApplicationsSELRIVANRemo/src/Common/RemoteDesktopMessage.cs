@@ -46,6 +46,12 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.Common
         /// {0}=name
         /// </summary>
         public static string INFO_CONNECTTOSERVERBYPING { get { return "{0} answers ping again."; } }
+        /// <summary>
+        /// {0}=name (status of a remote desktop session)
+        /// </summary>
+        public static string INFO_CONNECTING { get { return "Connecting to {0}..."; } }
+        public static string INFO_CONNECTED { get { return "Connected to {0}."; } }
+        public static string INFO_DISCONNECTED { get { return "Disconnected from {0}."; } }
         public static string INFO_NOAVAILABLEUPDATEPROGRAM { get { return "No update of the program is available."; } }
         public static string INFO_RESTARTBYCHECKINGVERSION { get { return "The remote desktop version has been checked. The program restarts."; } }
         /// <summary>
@@ -63,6 +69,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.Common
         public static string ITEM_PORT { get { return "Port"; } }
         public static string ITEM_USERNAME { get { return "User name"; } }
         public static string ITEM_PASSWORD { get { return "Password"; } }
+        public static string ITEM_PASSWORD2 { get { return "Password (again)"; } }
         public static string ITEM_UPDATEINTERVALTIME { get { return "Update interval (days)"; } }
         public static string ITEM_COLORDEPTH_8 { get { return "256 colors (8 bit)"; } }
         public static string ITEM_COLORDEPTH_15 { get { return "High color (15 bit)"; } }
