@@ -154,7 +154,8 @@ namespace DevExpress.XtraLayout
         public int SelectedTabPageIndex
         {
             get { return TabPages.IndexOf(selected); }
-            set { SelectedTabPage = value >= 0 && value < TabPages.Count ? (LayoutControlGroup)TabPages[value] : null; }
+            // An index past the pages (the designer sets it before adding them) keeps the page already chosen.
+            set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = (LayoutControlGroup)TabPages[value]; }
         }
     }
 
