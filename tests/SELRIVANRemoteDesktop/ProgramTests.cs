@@ -17,29 +17,13 @@ using Xunit;
 
 namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
 {
-    /// <summary>
-    /// Runs Program.Main of the built program (006's output, copied to a temporary folder) in an application domain of
-    /// its own: there the program is the entry assembly, so its data path, app.config and V6 folder are its own.
-    /// </summary>
     public class ProgramTests : IDisposable
     {
-        private readonly string _Folder = Path.Combine(Path.GetTempPath(), "program-" + Guid.NewGuid().ToString("N"));
-
-        public ProgramTests()
-        {
-            string testsOutput = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-            string output = Path.GetFullPath(Path.Combine(testsOutput, "..", "..", "..", "006_SELRIVANApplicationsSELRIVANRemo", "bin", Path.GetFileName(testsOutput)));
-            foreach (string file in Directory.GetFiles(output, "*", SearchOption.AllDirectories))
-            {
-                string target = _Folder + file.Substring(output.Length);
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-        }
+        private readonly ProgramHost _Host = new ProgramHost();
 
         public void Dispose()
         {
-            Directory.Delete(_Folder, true);
+            _Host.Dispose();
         }
 
         private static Guid AddRow(SELRIVANRemoteDesktopDataSet dataSet, string name, Guid? parentRowID, RemoteDesktopCommon.ObjectTypeEnum objectType)
@@ -62,33 +46,18 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             settingRow.ID = 1;
             settingRow.MBCRDCVersionNo = (int)RemoteDesktopCommon.MBCRDCVersionEnum.V6;
             system.SettingTable.Rows.Add(settingRow);
-            File.WriteAllText(Path.Combine(_Folder, settings.SystemSettingFileName), SELRIVANCommon.GetXMLString(system));
+            _Host.WriteFile(settings.SystemSettingFileName, SELRIVANCommon.GetXMLString(system));
 
             SELRIVANRemoteDesktopDataSet hosts = new SELRIVANRemoteDesktopDataSet();
             Guid office = AddRow(hosts, "office", null, RemoteDesktopCommon.ObjectTypeEnum.Folder);
             AddRow(hosts, "server1", office, RemoteDesktopCommon.ObjectTypeEnum.PCDisconnected);
             AddRow(hosts, "server2", null, RemoteDesktopCommon.ObjectTypeEnum.PCDisconnected);
-            File.WriteAllText(Path.Combine(_Folder, settings.SettingFileName), SELRIVANCommon.GetXMLString(hosts));
+            _Host.WriteFile(settings.SettingFileName, SELRIVANCommon.GetXMLString(hosts));
 
-            string program = Path.Combine(_Folder, "SELRIVANRemoteDesktop.exe");
-            AppDomain domain = AppDomain.CreateDomain("SELRIVANRemoteDesktop", null, new AppDomainSetup { ApplicationBase = _Folder, ConfigurationFile = program + ".config" });
-            try
-            {
-                // The probe's assembly sits beside the program, so both find the program's own copies of the parts
-                File.Copy(typeof(ProgramProbe).Assembly.Location, Path.Combine(_Folder, Path.GetFileName(typeof(ProgramProbe).Assembly.Location)));
-                ProgramProbe probe = (ProgramProbe)domain.CreateInstanceAndUnwrap(typeof(ProgramProbe).Assembly.FullName, typeof(ProgramProbe).FullName);
-                probe.Start(program);
-
-                Assert.True(probe.WaitForMainForm());
-                Assert.Equal(new[] { "office", "office/server1", "server2" }, probe.TreeNodes().OrderBy(path => path));
-                Assert.Equal(RemoteDesktopCommon.MBCRDCVersionEnum.V6, probe.RemoteDesktopVersion());
-
-                probe.Close();
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            ProgramProbe probe = _Host.Start();
+            Assert.Equal(new[] { "office", "office/server1", "server2" }, probe.TreeNodes().OrderBy(path => path));
+            Assert.Equal(RemoteDesktopCommon.MBCRDCVersionEnum.V6, probe.RemoteDesktopVersion());
+            Assert.Equal(new RemoteDesktopSettings().ApplicationName, probe.Run(main => main.Text));
         }
     }
 
@@ -149,10 +118,43 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             return RemoteDesktopCommon.GetRemoteDesktopVersion();
         }
 
+        /// <summary>
+        /// Runs body on the main window's thread and returns its result. body crosses into the program's domain, so it
+        /// is a lambda that captures nothing (or a static method); arg and the result are serializable.
+        /// </summary>
+        public T Run<T>(Func<MainForm, object, T> body, object arg)
+        {
+            MainForm main = MainForm;
+            return (T)main.Invoke(new Func<T>(() => body(main, arg)));
+        }
+
+        public T Run<T>(Func<MainForm, T> body)
+        {
+            return Run<T>((main, arg) => body(main), null);
+        }
+
+        /// <summary>
+        /// Queues body on the main window's thread and returns at once: for handlers that show a modal dialog, which the
+        /// test then drives with Run.
+        /// </summary>
+        public void Post(Action<MainForm> body)
+        {
+            MainForm main = MainForm;
+            main.BeginInvoke(new MethodInvoker(() => body(main)));
+        }
+
+        public bool IsRunning
+        {
+            get { return _Thread.IsAlive; }
+        }
+
         public void Close()
         {
             MainForm main = MainForm;
-            main.Invoke(new MethodInvoker(main.Close));
+            if (main != null)
+            {
+                main.Invoke(new MethodInvoker(main.Close));
+            }
             _Thread.Join(TimeSpan.FromSeconds(30));
         }
     }
