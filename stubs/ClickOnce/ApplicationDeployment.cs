@@ -170,7 +170,10 @@ namespace System.Deployment.Application
                 string destination = Path.Combine(target, file.Name);
                 if (!File.Exists(destination) || File.GetLastWriteTimeUtc(destination) < file.LastWriteTimeUtc)
                 {
-                    file.CopyTo(destination, true);
+                    // The running program's files are mapped by the runtime: a new file takes the name, the old one stays
+                    // for the running process until it ends (writing over it in place breaks the running process).
+                    File.Delete(destination);
+                    file.CopyTo(destination);
                 }
             }
             foreach (DirectoryInfo directory in source.GetDirectories())
