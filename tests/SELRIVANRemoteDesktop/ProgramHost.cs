@@ -55,6 +55,16 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             return _Probe;
         }
 
+        /// <summary>
+        /// Closes the program and unloads its domain; the folder stays, so Start starts the program again over its files.
+        /// </summary>
+        public void Stop()
+        {
+            _Probe.Close();
+            AppDomain.Unload(_Domain);
+            _Domain = null;
+        }
+
         public void Dispose()
         {
             if (_Domain != null)
