@@ -52,10 +52,12 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
         }
 
         // The main window's Load lets queued calls run (DoEvents) before it captures the default layouts and applies
-        // the saved ones; once the defaults are captured, no call runs inside Load any more.
+        // the saved ones, and calls may run again while it syncs the check marks with the connection info panel
+        // suspended; Load is over once the defaults are captured and the panel is resumed.
         private static ProgramProbe Loaded(ProgramProbe probe)
         {
-            while (!probe.Run(main => Field<string>(main, "_DefaultToolBarXML") != null))
+            while (!probe.Run(main => Field<string>(main, "_DefaultToolBarXML") != null
+                && !SELRIVANCommon.IsSuspendingObject(main, Field<DockPanel>(main, "dockConnectionInfo"))))
             {
                 Thread.Sleep(100);
             }
