@@ -190,10 +190,12 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons {
                                 if ((!item.IsPasswordNull())) {
                                     try {
                                         string plainpassword = SELRIVANCommon.GetAESDecryptedString(oldpassword, item.Password);
-                                        string visiblepassword = RemoteDesktopCommon.GetKeyForVisiblePassword(plainpassword);
 
                                         item.Password = SELRIVANCommon.GetAESEncryptedString(password, plainpassword);
-                                        item.VisiblePassword = SELRIVANCommon.GetAESEncryptedString(password, visiblepassword);
+
+                                        // 表示用パスワードの鍵はGetKeyForVisiblePasswordで包む（LoadSetting/SaveSettingと同じ）
+                                        string visiblepassword = SELRIVANCommon.GetAESDecryptedString(RemoteDesktopCommon.GetKeyForVisiblePassword(oldpassword), item.VisiblePassword);
+                                        item.VisiblePassword = SELRIVANCommon.GetAESEncryptedString(RemoteDesktopCommon.GetKeyForVisiblePassword(password), visiblepassword);
                                     } catch { }
                                 }
                             }
