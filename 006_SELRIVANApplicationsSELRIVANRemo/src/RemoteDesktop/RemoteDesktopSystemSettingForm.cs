@@ -349,7 +349,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop
       if(!this.dataPassword.IsNull() || !this.dataPassword2.IsNull()) {
         // Reached when either box has a value. Both must hold equal values, so filling only one of
         // them fails the check.
-        if (!dataPassword.EditValue.Equals(dataPassword2.EditValue)) {
+        if (!Equals(dataPassword.EditValue, dataPassword2.EditValue)) {
           ThrowException(dataPassword, isMoveFocus, new Exception(RemoteDesktopMessage.ERR_DIFFERENTPASSWORD));
         }
       }
