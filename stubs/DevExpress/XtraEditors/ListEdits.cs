@@ -63,6 +63,8 @@ namespace DevExpress.XtraEditors
             ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             combo.SelectionChangeCommitted += (s, e) => InnerChanged();
             combo.BindingContextChanged += (s, e) => ShowValue();
+            // the list may be filled after the value was set: shown again when the editor shows
+            combo.VisibleChanged += (s, e) => ShowValue();
             return combo;
         }
 
@@ -87,7 +89,12 @@ namespace DevExpress.XtraEditors
             try
             {
                 if (value == null || value is DBNull || combo.ValueMember.Length == 0) combo.SelectedIndex = -1;
-                else combo.SelectedValue = value;
+                else
+                {
+                    combo.SelectedValue = value;
+                    // A value of another type than the list's values (a number over a list of text) is found by its text.
+                    if (combo.SelectedIndex < 0) combo.SelectedValue = Convert.ToString(value);
+                }
             }
             catch (Exception)
             {
