@@ -143,6 +143,21 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             main.BeginInvoke(new MethodInvoker(() => body(main)));
         }
 
+        /// <summary>
+        /// Runs body on the thread of the open form named formName, once it shows: for a dialog that comes before the main
+        /// window (the settings-file password at start). body and arg as for Run.
+        /// </summary>
+        public T RunOnForm<T>(string formName, Func<Form, object, T> body, object arg)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(60);
+            Form form;
+            while ((form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Name == formName && f.Visible)) == null && DateTime.Now < deadline)
+            {
+                Thread.Sleep(100);
+            }
+            return (T)form.Invoke(new Func<T>(() => body(form, arg)));
+        }
+
         public bool IsRunning
         {
             get { return _Thread.IsAlive; }
