@@ -51,13 +51,12 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
                 Field<BarCheckItem>(main, "barAdvancedPropertiesBar").Checked, Field<BarCheckItem>(main, "barConnectionInfoDockingBar").Checked };
         }
 
-        // The main window's Load lets queued calls run (DoEvents) before it captures the default layouts and applies
-        // the saved ones, and calls may run again while it syncs the check marks with the connection info panel
-        // suspended; Load is over once the defaults are captured and the panel is resumed.
+        // The main window's Load lets queued calls run (DoEvents, and while bars change) before it captures the default
+        // layouts, applies the saved ones and syncs the check marks (unchecked in the designer) with what shows; Load
+        // is over once the defaults are captured and the marks follow the bar and the panel.
         private static ProgramProbe Loaded(ProgramProbe probe)
         {
-            while (!probe.Run(main => Field<string>(main, "_DefaultToolBarXML") != null
-                && !SELRIVANCommon.IsSuspendingObject(main, Field<DockPanel>(main, "dockConnectionInfo"))))
+            while (!probe.Run(main => Field<string>(main, "_DefaultToolBarXML") != null && View(main)[0] == View(main)[2] && View(main)[1] == View(main)[3]))
             {
                 Thread.Sleep(100);
             }
