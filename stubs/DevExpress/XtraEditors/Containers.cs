@@ -31,7 +31,8 @@ namespace DevExpress.XtraEditors
 
     public class LabelControl : Label
     {
-        public LabelControl() { Appearance = new AppearanceObject(this); }
+        // Sizes itself to its text, so a caption set for one font is not cut off in another.
+        public LabelControl() { Appearance = new AppearanceObject(this); AutoSize = true; }
         public AppearanceObject Appearance { get; }
         public IStyleController StyleController { get; set; }
     }
