@@ -479,7 +479,8 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
         {
             if (_IsPopuping == false && OnDisconnected != null)
             {
-                var eventArgs = new EventArgs();
+                // The client's arguments are passed on: they hold the reason of the disconnect.
+                var eventArgs = e;
                 OnDisconnected(this, eventArgs);
             }
         }

@@ -300,6 +300,9 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop
             Point location = _RemoteDesktopControl.PointToScreen(bounds.Location);
             Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height);
 
+            // 閉じたメニューなどの跡が残らないよう、先に再描画する
+            Application.DoEvents();
+
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
                 graphics.CopyFromScreen(location, Point.Empty, bounds.Size);
@@ -346,7 +349,9 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop
             {
                 OnDisconnected(this, new SELRIVANEventArgs());
             }
-            SetStatusText(String.Format(RemoteDesktopMessage.INFO_DISCONNECTED, this.Text));
+            // 切断理由（EventObject）も表示
+            SELRIVANEventArgs args = e as SELRIVANEventArgs;
+            SetStatusText(String.Format(RemoteDesktopMessage.INFO_DISCONNECTED, this.Text, (args != null) ? args.EventObject : null));
         }
 
         /// <summary>

@@ -51,7 +51,10 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.Common
         /// </summary>
         public static string INFO_CONNECTING { get { return "Connecting to {0}..."; } }
         public static string INFO_CONNECTED { get { return "Connected to {0}."; } }
-        public static string INFO_DISCONNECTED { get { return "Disconnected from {0}."; } }
+        /// <summary>
+        /// {0}=name, {1}=reason
+        /// </summary>
+        public static string INFO_DISCONNECTED { get { return "Disconnected from {0}: {1}"; } }
         public static string INFO_NOAVAILABLEUPDATEPROGRAM { get { return "No update of the program is available."; } }
         public static string INFO_RESTARTBYCHECKINGVERSION { get { return "The remote desktop version has been checked. The program restarts."; } }
         /// <summary>
