@@ -551,7 +551,9 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                 {
                     RemoteDesktopForm childForm = (RemoteDesktopForm)form;
 
-                    if (form != null)
+                    // Only a check that differs from the session is pushed, so a mark synced from
+                    // the activated tab does not override the host's own setting.
+                    if (form != null && childForm.IsSmartSizing != barSmartSizing.Checked)
                     {
                         bool checkValue = barSmartSizing.Checked;
                         childForm.SetSmartSizing(checkValue);
