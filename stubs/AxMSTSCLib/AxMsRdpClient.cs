@@ -48,6 +48,7 @@ namespace AxMSTSCLib
         private StreamWriter _Writer = null;
         private SynchronizationContext _Context = null;
         private string _State = "Disconnected";
+        private bool _SmartSizing;
 
         #endregion
 
@@ -83,7 +84,7 @@ namespace AxMSTSCLib
         public int AcceleratorPassthrough { get; set; }
         public uint AudioRedirectionMode { get; set; }
         public uint connectionType { get; set; }
-        public bool SmartSizing { get; set; }
+        public bool SmartSizing { get { return _SmartSizing; } set { _SmartSizing = value; Invalidate(); } }
         public bool FullScreen { get; set; }
         public bool GrabFocusOnConnect { get; set; }
         public bool ConnectToServerConsole { get; set; }
