@@ -511,6 +511,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                                                 row.NotAvailableCount += 1;
                                             }
                                         }
+                                        row.EndEdit();
                                     }
                                 }
                                 catch (Exception ex)
@@ -664,7 +665,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                             }
                             else
                             {
-                                new SELRIVANException(string.Format(RemoteDesktopMessage.ERR_REQUIREDTOINPUTFORSMTP, RemoteDesktopMessage.ITEM_USERNAME));
+                                throw new SELRIVANException(string.Format(RemoteDesktopMessage.ERR_REQUIREDTOINPUTFORSMTP, RemoteDesktopMessage.ITEM_USERNAME));
                             }
                             // ●▲PW
                             string baseKey = RemoteDesktopCommon.PASSWORD_KEY;
@@ -682,13 +683,11 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                             }
                             try
                             {
-                                // If decryption fails, Password stays unassigned and sending still
-                                // goes ahead.
                                 client.Password = SELRIVANCommon.GetAESDecryptedString(baseKey, drow.SMTPPassword);
                             }
                             catch
                             {
-                                new SELRIVANException(string.Format(RemoteDesktopMessage.ERR_REQUIREDTOINPUTFORSMTP, RemoteDesktopMessage.ITEM_PASSWORD));
+                                throw new SELRIVANException(string.Format(RemoteDesktopMessage.ERR_REQUIREDTOINPUTFORSMTP, RemoteDesktopMessage.ITEM_PASSWORD));
                             }
                         }
                     }
@@ -823,8 +822,8 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                     }
                     finally
                     {
-                        _NextPingTime = now + settings.DefaultPingSpan;
                         SELRIVANCommon.ResumeObject(this, _NextPingTime);
+                        _NextPingTime = now + settings.DefaultPingSpan;
                     }
                 }
             }
