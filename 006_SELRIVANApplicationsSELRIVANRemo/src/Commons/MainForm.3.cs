@@ -411,11 +411,11 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
         public virtual void RaiseStatusChanged(object sender, string statusText)
         {
             // The caption is set before any handler runs, so it stays updated even if a handler
-            // throws.
+            // throws. Workers (shutdown, reboot) call this too, so it goes through SetStatusText.
             try
             {
                 // Set
-                barStatus.Caption = statusText;
+                SetStatusText(statusText);
 
                 // is not null
                 if (OnStatusChanged != null)

@@ -154,12 +154,25 @@ namespace DevExpress.XtraBars
 
         protected override ToolStripItem CreateView(bool menu)
         {
-            return new ToolStripStatusLabel { Spring = true };
+            return new StatusLabel { Spring = true };
+        }
+
+        // A text wider than the bar is cut at its end, not dropped from the bar
+        private class StatusLabel : ToolStripStatusLabel
+        {
+            public override Size GetPreferredSize(Size constrainingSize)
+            {
+                Size size = base.GetPreferredSize(constrainingSize);
+                if (Owner != null) size.Width = Math.Min(size.Width, Owner.DisplayRectangle.Width - Margin.Horizontal);
+                return size;
+            }
         }
 
         protected override void UpdateView(ToolStripItem view)
         {
             base.UpdateView(view);
+            // One line high: a text of several lines (e.g. a command's error output) is shown on one line
+            view.Text = view.Text?.Replace("\r\n", " ").Replace('\n', ' ');
             view.TextAlign = TextAlignment == StringAlignment.Near ? ContentAlignment.MiddleLeft
                 : TextAlignment == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter;
         }
