@@ -15,7 +15,8 @@ namespace SELRIVANRemoteDesktop.Tests.ElreVel
         public void PingAnswersForLoopbackOnly()
         {
             Assert.True(SELRIVANNetCommon.Ping("127.0.0.1"));
-            Assert.False(SELRIVANNetCommon.Ping("no-such-host.invalid"));
+            // A name the resolver refuses locally: no query leaves this machine
+            Assert.False(SELRIVANNetCommon.Ping("no-such-host..invalid"));
         }
 
         [Fact]
