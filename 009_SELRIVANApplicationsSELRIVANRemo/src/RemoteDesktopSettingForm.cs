@@ -73,6 +73,8 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                     // With no row passed, a new row is appended through the binding source and
                     // filled with defaults, which makes it the current row.
                     var datarow = (DataRowView)this.bindingSourceSelected.AddNew();
+                    // Mono's AddNew leaves the position on the row that was current before
+                    this.bindingSourceSelected.Position = this.bindingSourceSelected.IndexOf(datarow);
                     var row = (PelveNor.RemoteDesktop.SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)datarow.Row;
                     this.SetDefaultValue(row);
                 }
@@ -432,11 +434,11 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
         {
             try
             {
-                // Pushes pending editor values into the row before the checks and before the row
-                // is read below.
-                this.bindingSourceSelected.EndEdit();
                 if (this.IsValid(true))
                 {
+                    // Pushes pending editor values into the row before it is read below; after the
+                    // checks, so that a refused new row is not committed and Cancel still drops it.
+                    this.bindingSourceSelected.EndEdit();
                     foreach (var ctl in this.Controls)
                     {
                         if (ctl is SELRIVAN.Commons.BrilaNor.Interfaces.IMBCReadableControl)

@@ -16,7 +16,9 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
 	{
 		public SELRIVANCheckBox()
 		{
-
+			// Mono's Binding drops the formattingEnabled its constructor is given: a null column then throws on
+			// Checked instead of leaving the box as it is
+			this.DataBindings.CollectionChanged += (s, e) => { if (e.Element is System.Windows.Forms.Binding) ((System.Windows.Forms.Binding)e.Element).FormattingEnabled = true; };
 		}
 	}
 }

@@ -224,7 +224,13 @@ namespace DevExpress.XtraEditors
         public void HideCaret() { }
 
         protected override RepositoryItem CreateProperties() { return new RepositoryItemTextEdit(); }
-        protected override Control CreateInner() { return new TextBox(); }
+        protected override Control CreateInner()
+        {
+            // Mono's TextBox with a PasswordChar takes no focus from a click
+            TextBox box = new TextBox();
+            box.MouseDown += (s, e) => box.Focus();
+            return box;
+        }
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
