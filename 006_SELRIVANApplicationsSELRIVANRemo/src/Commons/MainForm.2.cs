@@ -229,7 +229,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                                     // When the form being closed is the active tab, focus moves to
                                     // the MainMenuForm first so the active form is not the one
                                     // being closed.
-                                    if (_LastActivatedForm.Equals(childForm))
+                                    if (childForm.Equals(_LastActivatedForm))
                                     {
                                         foreach (Form f in MdiChildren)
                                         {

@@ -122,7 +122,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                                 {
                                     // Check Selected
                                     if (targetTreeList.Selection.Contains(node) == false
-                                        && targetTreeList.FocusedNode.Equals(node) == false)
+                                        && node.Equals(targetTreeList.FocusedNode) == false)
                                     {
                                         // SetFocusedNode raises FocusedNodeChanged, which checks
                                         // this dataset suspension. The finally block clears the
