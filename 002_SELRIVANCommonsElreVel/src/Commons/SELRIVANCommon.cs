@@ -381,6 +381,11 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         /// <param name="keyColumnName">キー列名</param>
         public static void RefreshDataTable(DataTable table, DataTable sourceTable, string keyColumnName)
         {
+            // 削除したまま保存していない行も表から外す（読めない行を残さない）
+            foreach (DataRow row in table.Select(null, null, DataViewRowState.Deleted))
+            {
+                row.AcceptChanges();
+            }
             Hashtable rows = new Hashtable();
             foreach (DataRow row in table.Select())
             {
