@@ -173,9 +173,6 @@ namespace DevExpress.XtraEditors.Repository
             set { Set(ref caption, value); }
         }
         public CheckStyles CheckStyle { get; set; }
-        public object DisplayValueChecked { get; set; }
-        public object DisplayValueGrayed { get; set; }
-        public object DisplayValueUnchecked { get; set; }
         public StyleIndeterminate NullStyle { get; set; } = StyleIndeterminate.Grayed;
         public int RadioGroupIndex { get; set; } = -1;
     }
