@@ -62,7 +62,8 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             SELRIVANRemoteDesktopSettingDataSet.SettingTableRow settingRow = system.SettingTable.NewSettingTableRow();
             settingRow.ID = 1;
             settingRow.MBCRDCVersionNo = (int)RemoteDesktopCommon.MBCRDCVersionEnum.V6;
-            settingRow.CapturePath = _Captures;
+            // stored as on Windows, with a backslash
+            settingRow.CapturePath = Path.GetDirectoryName(_Captures) + @"\" + Path.GetFileName(_Captures);
             system.SettingTable.Rows.Add(settingRow);
             _Host.WriteFile(settings.SystemSettingFileName, SELRIVANCommon.GetXMLString(system));
 

@@ -799,6 +799,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.Common
                 {
                     defaultPicturesFolder = settingRow.CapturePath;
                 }
+                defaultPicturesFolder = defaultPicturesFolder.Replace('\\', Path.DirectorySeparatorChar);
 
                 SELRIVANFileCommon.CreateDirectory(defaultPicturesFolder);
 
