@@ -82,6 +82,9 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                 if (current != null)
                 {
                     var currentrow = (PelveNor.RemoteDesktop.SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)current.Row;
+                    // The edit starts before the password is cleared, so buttonCancel_Click's
+                    // CancelEdit gives the row back as it was, password included.
+                    currentrow.BeginEdit();
                     // The stored password is moved aside and the bound column is cleared, so the
                     // editor opens empty. buttonOK_Click puts it back when the user leaves the
                     // field blank.
@@ -90,9 +93,6 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                         this._PreviousPassword = currentrow.Password2;
                         currentrow.SetPassword2Null();
                     }
-                    // The edit starts after the password is cleared, so buttonCancel_Click's
-                    // CancelEdit returns the row to this state.
-                    currentrow.BeginEdit();
                 }
                 // Rebinds the editors so they show the position change and the defaults written
                 // directly to the row.

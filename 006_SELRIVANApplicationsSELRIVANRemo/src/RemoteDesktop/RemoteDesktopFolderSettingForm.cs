@@ -117,6 +117,14 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop
                     this.SetDefaultValue(row);
                 }
 
+                // The edit starts before the editors change the row, so buttonCancel_Click's
+                // CancelEdit gives the row back as it was.
+                DataRowView current = (DataRowView)this.bindingSourceSelected.Current;
+                if (current != null)
+                {
+                    current.Row.BeginEdit();
+                }
+
                 // Redraws the bound editors from the current row; false means the schema did not
                 // change.
                 bindingSourceSelected.ResetBindings(false);
@@ -230,6 +238,12 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop
         /// <param name="e"></param>
         private void buttonCancel_Click(object sender, EventArgs e)
         {
+            DataRowView rowView = (DataRowView)this.bindingSourceSelected.Current;
+            if (rowView != null)
+            {
+                // Reverts the row to its state at BeginEdit in OpenForm.
+                rowView.Row.CancelEdit();
+            }
             this.DialogResult = DialogResult.Cancel;
         }
 

@@ -94,7 +94,8 @@ namespace DevExpress.XtraEditors
 
         protected static NumericUpDown NumberBox(int decimalPlaces)
         {
-            return new NumericUpDown { Minimum = int.MinValue, Maximum = int.MaxValue, DecimalPlaces = decimalPlaces, TextAlign = HorizontalAlignment.Right };
+            // left-aligned: Mono's up-down box draws no text when it is aligned to the right
+            return new NumericUpDown { Minimum = int.MinValue, Maximum = int.MaxValue, DecimalPlaces = decimalPlaces };
         }
 
         // Puts EditValue into the inner control without taking it back as a user change.

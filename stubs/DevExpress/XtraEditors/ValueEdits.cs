@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms library, written for this project over System.Windows.Forms.
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -13,6 +14,13 @@ namespace DevExpress.XtraEditors
 
         // Reading Value makes the box take the number typed so far.
         public void EndUpdate() { ((NumericUpDown)Inner).Value.ToString(); }
+
+        // Leaving the editor hands the number typed so far to EditValue before the binding reads it.
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            EndUpdate();
+            base.OnValidating(e);
+        }
 
         protected override RepositoryItem CreateProperties() { return new RepositoryItemSpinEdit(); }
         protected override Control CreateInner() { return NumberBox(0); }
