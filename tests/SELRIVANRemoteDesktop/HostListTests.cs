@@ -229,6 +229,16 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             return true;
         }
 
+        private static void OpenTab(MainForm main, string name)
+        {
+            typeof(MainForm).GetMethod("ShowRowForm", Private, null, new[] { typeof(TreeListNode) }, null).Invoke(main, new object[] { NodeOf(TreeOf(main), name) });
+        }
+
+        private static bool TabShows(string name)
+        {
+            return Application.OpenForms.OfType<RemoteDesktopForm>().Any(form => form.Visible && Equals(form.CurrentRow["Name"], name));
+        }
+
         private static object[] EditorValues(string type, params string[] names)
         {
             Form form = FindForm(type);
@@ -398,6 +408,10 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
 
             Until(() => _Probe.Run(main => main.MdiChildren.OfType<RemoteDesktopForm>().Any(form => Equals(form.CurrentRow["Server"], "localhost"))), "the session tab");
             NoMessage();
+
+            // a host focused afterwards can be edited and deleted again
+            Focus("server1");
+            Assert.Equal(new[] { true, true }, _Probe.Run(main => new[] { "barEdit", "barDelete" }.Select(name => ((DevExpress.XtraBars.BarItem)typeof(MainForm).GetField(name, Private).GetValue(main)).Enabled).ToArray()));
         }
 
         [Fact]
@@ -423,6 +437,28 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
         }
 
         [Fact]
+        public void CancelInTheHostAndFolderDialogsLeavesTheRowsAsTheyWere()
+        {
+            Start(Host("office", null, null), Host("server1", "office", "127.0.0.1", "pw-1"));
+            Focus("server1");
+            _Probe.Post(main => Click(main, "barEdit_ItemClick"));
+            WaitForForm(SettingForm);
+            Submit(SettingForm, "buttonCancel", "dataName", "typed");
+
+            Focus("office");
+            _Probe.Post(main => Click(main, "barEdit_ItemClick"));
+            WaitForForm("RemoteDesktopFolderSettingForm");
+            Fill("RemoteDesktopFolderSettingForm", "dataName", "");
+            Press("RemoteDesktopFolderSettingForm", "buttonOK");
+            Assert.Equal(string.Format(SELRIVANMessage.ERR_REQUIREDTOINPUT1, RemoteDesktopMessage.ITEM_NAME), Answer(DialogResult.OK));
+            Submit("RemoteDesktopFolderSettingForm", "buttonCancel");
+
+            NoMessage();
+            Assert.Equal(new[] { "office", "office/server1" }, Tree.OrderBy(path => path));
+            Assert.Equal(new[] { "127.0.0.1", "alice", "pw-1", "office" }, Row("server1"));
+        }
+
+        [Fact]
         public void CopyAddsNumberedSiblingsWithTheSameSettings()
         {
             Start(Host("office", null, null), Host("server1", "office", "127.0.0.1", "pw-1"));
@@ -444,23 +480,29 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             Assert.Equal(RemoteDesktopMessage.CONFIRM_DELETESETTING, Answer(DialogResult.No));
             Assert.Equal(4, Tree.Length);
 
+            // a host clicked by its name, whose session tab is open: the tab closes with it
+            Do(main => OpenTab(main, "server3"));
+            Focus("server3");
+            Do(main => ClickName(main, "server3"));
+            _Probe.Post(main => Click(main, "barDelete_ItemClick"));
+            Answer(DialogResult.Yes);
+            NoMessage();
+            Assert.Equal(new[] { "office", "office/server1", "server2" }, Tree.OrderBy(path => path));
+            Assert.False(_Probe.Run(main => TabShows("server3")));
+            Assert.DoesNotContain("server3", SettingFile);
+
+            // the session tab of a host in the folder closes with the folder; the other tab still activates
+            Do(main => OpenTab(main, "server1"));
+            Do(main => OpenTab(main, "server2"));
+            Until(() => _Probe.Run(main => TabShows("server1")), "the session tab");
             Focus("office");
             _Probe.Post(main => Click(main, "barDelete_ItemClick"));
             Answer(DialogResult.Yes);
             NoMessage();
-            Assert.Equal(new[] { "server2", "server3" }, Tree.OrderBy(path => path));
-            Assert.DoesNotContain("server1", SettingFile);
-
-            // a host whose session tab is open: the tab closes with it
-            Do(main => typeof(MainForm).GetMethod("ShowRowForm", Private, null, new[] { typeof(TreeListNode) }, null).Invoke(main, new object[] { NodeOf(TreeOf(main), "server3") }));
-            Until(() => _Probe.Run(main => main.MdiChildren.OfType<RemoteDesktopForm>().Any()), "the session tab");
-            Focus("server3");
-            _Probe.Post(main => Click(main, "barDelete_ItemClick"));
-            Answer(DialogResult.Yes);
-            NoMessage();
             Assert.Equal(new[] { "server2" }, Tree);
-            Assert.False(_Probe.Run(main => main.MdiChildren.OfType<RemoteDesktopForm>().Any(form => form.Visible)));
-            Assert.DoesNotContain("server3", SettingFile);
+            Assert.DoesNotContain("server1", SettingFile);
+            Assert.False(_Probe.Run(main => TabShows("server1")));
+            Do(main => main.MdiChildren.OfType<RemoteDesktopForm>().Single().Activate());
         }
 
         [Fact]

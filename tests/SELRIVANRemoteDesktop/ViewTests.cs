@@ -80,6 +80,20 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             }
         }
 
+        [Fact]
+        public void ResetToolbarsAndDockingShowTheBarAndThePanelWithTheirCheckMarks()
+        {
+            using (ProgramHost host = new ProgramHost())
+            {
+                WriteSystemSetting(host.Folder, null);
+                ProgramProbe probe = Loaded(host.Start());
+                probe.Run(Click, new[] { "barAdvancedPropertiesBar", "barConnectionInfoDockingBar", "barResetToolBar", "barResetDockManager" });
+                Assert.Equal(new[] { true, true, true, true }, probe.Run(View));
+                probe.Run(Click, new[] { "barAdvancedPropertiesBar", "barConnectionInfoDockingBar" });
+                Assert.Equal(new[] { false, false, false, false }, probe.Run(View));
+            }
+        }
+
         // Answers the message box the program shows and returns its text; null while none shows.
         private static string Answer(MainForm main, object answer)
         {

@@ -217,33 +217,17 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                     if (QuestionMessageBox(this, RemoteDesktopMessage.CONFIRM_DELETESETTING)
                         == DialogResult.Yes)
                     {
-                        // The cached session form is closed only when it is not connected. A
-                        // connected session stays open, but its cache entry is removed either way.
-                        if (CacheForms.Contains(row))
+                        // The hosts of a folder are deleted with it (the relation cascades), so
+                        // their session forms are closed the same way as the row's own.
+                        ArrayList deletedRows = new ArrayList();
+                        deletedRows.Add(row);
+                        for (int i = 0; i < deletedRows.Count; i++)
                         {
-                            if (CacheForms[row] is RemoteDesktopForm)
-                            {
-                                RemoteDesktopForm childForm = (RemoteDesktopForm)CacheForms[row];
-                                if (!childForm.IsConnected)
-                                {
-                                    // When the form being closed is the active tab, focus moves to
-                                    // the MainMenuForm first so the active form is not the one
-                                    // being closed.
-                                    if (childForm.Equals(_LastActivatedForm))
-                                    {
-                                        foreach (Form f in MdiChildren)
-                                        {
-                                            if (f is MainMenuForm)
-                                            {
-                                                f.Focus();
-                                                break;
-                                            }
-                                        }
-                                    }
-                                    childForm.Close();
-                                }
-                            }
-                            CacheForms.Remove(row);
+                            deletedRows.AddRange(((DataRow)deletedRows[i]).GetChildRows(SELRIVANRemoteDesktopDataSet.PARENT_RELATION));
+                        }
+                        foreach (DataRow deletedRow in deletedRows)
+                        {
+                            CloseCachedForm(deletedRow);
                         }
                         // Focus is cleared before the row is deleted, so the tree is not left
                         // focused on a deleted row.
@@ -263,6 +247,41 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
             catch (Exception ex)
             {
                 ErrorMessageBox(this, ex);
+            }
+        }
+
+        /// <summary>
+        /// Closes the cached session form of a row that is being deleted.
+        /// </summary>
+        private void CloseCachedForm(DataRow row)
+        {
+            // The cached session form is closed only when it is not connected. A
+            // connected session stays open, but its cache entry is removed either way.
+            if (CacheForms.Contains(row))
+            {
+                if (CacheForms[row] is RemoteDesktopForm)
+                {
+                    RemoteDesktopForm childForm = (RemoteDesktopForm)CacheForms[row];
+                    if (!childForm.IsConnected)
+                    {
+                        // When the form being closed is the active tab, focus moves to
+                        // the MainMenuForm first so the active form is not the one
+                        // being closed.
+                        if (childForm.Equals(_LastActivatedForm))
+                        {
+                            foreach (Form f in MdiChildren)
+                            {
+                                if (f is MainMenuForm)
+                                {
+                                    f.Focus();
+                                    break;
+                                }
+                            }
+                        }
+                        childForm.Close();
+                    }
+                }
+                CacheForms.Remove(row);
             }
         }
 

@@ -589,6 +589,13 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                     barDisconnect.Enabled = isConnected;
                     barScreenCapture.Enabled = isConnected;
                     barScreenCaptureByHand.Enabled = isConnected;
+                    // A focused host or folder can be edited and deleted again, also after a
+                    // temporary connection disabled them (ShowRowForm).
+                    if (node != null)
+                    {
+                        barEdit.Enabled = true;
+                        barDelete.Enabled = true;
+                    }
                 }
             }
             catch (Exception ex)

@@ -129,6 +129,11 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
 
                 // Restores the toolbar layout saved in _DefaultToolBarXML.
                 SELRIVANFormCommon.SetLayoutXML(this, this.selrivanBarManager1, _DefaultToolBarXML);
+
+                // The check marks follow the restored layout, as at Load.
+                SELRIVANCommon.SuspendObject(this, this.dockConnectionInfo);
+                this.SyncViewObject();
+                SELRIVANCommon.ResumeObject(this, this.dockConnectionInfo);
             }
             catch (Exception ex)
             {
@@ -144,6 +149,11 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
             {
                 // Restores the docking layout saved in _DefaultDockingXML.
                 SELRIVANFormCommon.SetLayoutXML(this, this.selrivanDockManager1, _DefaultDockingXML);
+
+                // The check marks follow the restored layout, as at Load.
+                SELRIVANCommon.SuspendObject(this, this.dockConnectionInfo);
+                this.SyncViewObject();
+                SELRIVANCommon.ResumeObject(this, this.dockConnectionInfo);
             }
             catch (Exception ex)
             {
