@@ -5,7 +5,7 @@
 //   ClickOnceUpdateFolder  folder that holds the published program (absolute, or relative to the program's folder).
 //                          Only when it is set does the program count as network-deployed. The update check compares
 //                          the version of the running program (entry assembly) with the program of the same file name
-//                          in that folder; the update copies the newer files of that folder over the program's own,
+//                          in that folder; the update copies the files of that folder over the program's own,
 //                          the program's .config among them: the published .config names the same folder, or the
 //                          updated program no longer counts as network-deployed.
 // DataDirectory is %APPDATA%/<program name>, created on first use.
@@ -132,8 +132,8 @@ namespace System.Deployment.Application
         }
 
         /// <summary>
-        /// Copies the files of the update folder that are missing or newer here over the program's folder on a worker
-        /// thread and raises UpdateCompleted on the caller's synchronization context.
+        /// Copies the files of the update folder over the program's folder on a worker thread and raises UpdateCompleted
+        /// on the caller's synchronization context.
         /// </summary>
         public void UpdateAsync()
         {
@@ -143,7 +143,7 @@ namespace System.Deployment.Application
                 Exception error = null;
                 try
                 {
-                    CopyNewerFiles(new DirectoryInfo(_UpdateFolder), AppDomain.CurrentDomain.BaseDirectory);
+                    CopyFiles(new DirectoryInfo(_UpdateFolder), AppDomain.CurrentDomain.BaseDirectory);
                 }
                 catch (Exception ex)
                 {
@@ -162,23 +162,20 @@ namespace System.Deployment.Application
             return AssemblyName.GetAssemblyName(exe).Version;
         }
 
-        private static void CopyNewerFiles(DirectoryInfo source, string target)
+        private static void CopyFiles(DirectoryInfo source, string target)
         {
             Directory.CreateDirectory(target);
             foreach (FileInfo file in source.GetFiles())
             {
                 string destination = Path.Combine(target, file.Name);
-                if (!File.Exists(destination) || File.GetLastWriteTimeUtc(destination) < file.LastWriteTimeUtc)
-                {
-                    // The running program's files are mapped by the runtime: a new file takes the name, the old one stays
-                    // for the running process until it ends (writing over it in place breaks the running process).
-                    File.Delete(destination);
-                    file.CopyTo(destination);
-                }
+                // The running program's files are mapped by the runtime: a new file takes the name, the old one stays
+                // for the running process until it ends (writing over it in place breaks the running process).
+                File.Delete(destination);
+                file.CopyTo(destination);
             }
             foreach (DirectoryInfo directory in source.GetDirectories())
             {
-                CopyNewerFiles(directory, Path.Combine(target, directory.Name));
+                CopyFiles(directory, Path.Combine(target, directory.Name));
             }
         }
     }

@@ -25,6 +25,7 @@ namespace SELRIVANRemoteDesktop.Tests.BrateLix
                 + "Content-Type: text/plain; charset=\"ISO-2022-JP\"\r\n"
                 + "Content-Transfer-Encoding: 7bit\r\n\r\n"
                 + Encoding.ASCII.GetString(jis.GetBytes("報告書を添付します。")) + "\r\n"
+                + "..leading dot\r\n" // ".leading dot", dot-stuffed as POP3 sends it
                 + "--b1\r\n"
                 + "Content-Type: text/plain; name=\"report.txt\"\r\n"
                 + "Content-Transfer-Encoding: base64\r\n"
@@ -49,7 +50,7 @@ namespace SELRIVANRemoteDesktop.Tests.BrateLix
 
                     Assert.Equal("sender@example.com", message.From.Address);
                     Assert.Equal("月次報告", message.Subject);
-                    Assert.Equal("報告書を添付します。\r\n", message.Body);
+                    Assert.Equal("報告書を添付します。\r\n.leading dot\r\n", message.Body);
                     SELRIVANMailAttachment attachment = Assert.IsType<SELRIVANMailAttachment>(Assert.Single(message.Attachments));
                     Assert.Equal("report.txt", attachment.FileName);
                     Assert.Equal("line1\r\nline2\r\n", Encoding.ASCII.GetString(attachment.Data));

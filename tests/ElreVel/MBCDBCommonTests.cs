@@ -56,9 +56,10 @@ namespace SELRIVANRemoteDesktop.Tests.ElreVel
             transaction.Commit();
 
             Assert.Equal(1, rule.AfterAddCount);
-            using (IDbCommand select = connection.CreateCommand())
+            using (SqliteCommand select = (SqliteCommand)connection.CreateCommand())
             {
-                select.CommandText = "SELECT Name || ':' || CreateBy FROM Host WHERE ID = 1";
+                select.CommandText = "SELECT Name || ':' || CreateBy FROM Host WHERE ID = @ID";
+                select.Parameters.AddWithValue("@ID", 1L);
                 Assert.Equal("host1:" + System.Environment.UserName, select.ExecuteScalar());
             }
             connection.Close();

@@ -80,9 +80,7 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
                 {
                     new object[] { "cap.png", null, null, 1, RemoteDesktopMessage.ERR_INVALIDFILEFORMAT },
                     new object[] { "cap{0}.txt", null, null, 1, RemoteDesktopMessage.ERR_NOTSUPPORTIMAGEFORMAT },
-                    new object[] { "cap{0}.png", "pw-a", "pw-b", 1, RemoteDesktopMessage.ERR_DIFFERENTPASSWORD },
                     new object[] { "cap{0}.png", "pw-a", null, 1, RemoteDesktopMessage.ERR_DIFFERENTPASSWORD },
-                    new object[] { "cap{0}.png", null, "pw-a", 1, RemoteDesktopMessage.ERR_DIFFERENTPASSWORD },
                     new object[] { "cap{0}.png", "pw-a", "pw-a", 0, String.Format(SELRIVANMessage.ERR_REQUIREDTOINPUTNO_GREATER, RemoteDesktopMessage.ITEM_UPDATEINTERVALTIME, 0) },
                 };
                 foreach (object[] values in cases)

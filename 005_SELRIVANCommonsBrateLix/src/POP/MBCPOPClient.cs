@@ -1036,6 +1036,9 @@ namespace SELRIVAN.Commons.BrateLix.POP
                                                  );
                             }
 
+                            // 行頭の "." の二重化 (RFC 1939) を戻す : "..a" は ".a" になる
+                            receivedData = Regex.Replace(receivedData, @"^\.", string.Empty, RegexOptions.Multiline);
+
                             // 受信したメールメッセージオブジェクトを生成
                             receivedMessage = new SELRIVANMailMessage();
 
