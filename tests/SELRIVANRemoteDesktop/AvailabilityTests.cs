@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -35,22 +36,40 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             _SMTP.Stop();
         }
 
-        [Fact]
-        public void AHostThatStopsAnsweringGetsOneAlertMailAtItsAlertCountAndIsResetWhenItAnswers()
+        /// <summary>
+        /// Starts the SMTP server on 127.0.0.1 and writes the settings: alert mail to it with setMail's additions, hosts as
+        /// for MainFormDriver.WriteSettings.
+        /// </summary>
+        private void WriteSettings(Action<SELRIVANRemoteDesktopSettingDataSet.SettingTableRow> setMail, params string[][] hosts)
         {
             _SMTP.Start();
             new Thread(ServeSMTP) { IsBackground = true }.Start();
             int port = ((IPEndPoint)_SMTP.LocalEndpoint).Port;
-            // "down..invalid" is refused by the resolver itself: no query leaves this machine
             MainFormDriver.WriteSettings(_Host, setting =>
             {
                 setting.SendAlertMail = true;
                 setting.SMTPServer = "127.0.0.1";
                 setting.SMTPPort = port;
-                setting.SMTPAuthType = "LOGIN";
-                setting.SMTPUserName = "alert";
-                setting.SMTPPassword = SELRIVANCommon.GetAESEncryptedString(RemoteDesktopCommon.PASSWORD_KEY, "smtp-secret");
                 setting.AlertTo = "admin@example.com";
+                setMail(setting);
+            }, hosts);
+        }
+
+        private static void SetLogin(SELRIVANRemoteDesktopSettingDataSet.SettingTableRow setting)
+        {
+            setting.SMTPAuthType = "LOGIN";
+            setting.SMTPUserName = "alert";
+            setting.SMTPPassword = SELRIVANCommon.GetAESEncryptedString(RemoteDesktopCommon.PASSWORD_KEY, "smtp-secret");
+        }
+
+        [Fact]
+        public void AHostThatStopsAnsweringGetsOneAlertMailAtItsAlertCountAndIsResetWhenItAnswers()
+        {
+            // "down..invalid" is refused by the resolver itself: no query leaves this machine
+            WriteSettings(setting =>
+            {
+                SetLogin(setting);
+                setting.UILanguage = "en";
             }, new[] { "loop", "127.0.0.1", null }, new[] { "down", "down..invalid", null });
             ProgramProbe probe = _Host.Start();
 
@@ -67,7 +86,9 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             string mail = Assert.Single(Mails);
             Assert.Contains("AUTH LOGIN\r\n" + Convert.ToBase64String(Encoding.UTF8.GetBytes("alert")) + "\r\n" + Convert.ToBase64String(Encoding.UTF8.GetBytes("smtp-secret")), mail);
             Assert.Contains("RCPT TO:<admin@example.com>", mail);
-            Assert.Contains("down (down..invalid)", mail);
+            string[] text = Decode(mail);
+            Assert.Equal("Remote desktop alert", text[0]);
+            Assert.StartsWith("down (down..invalid) has not answered ping 2 times in a row.Date: ", text[1]);
 
             // The host answers again: reset with a message
             probe.Run((main, name) => MainFormDriver.SetServer(main, name, "127.0.0.1"), "down");
@@ -82,17 +103,52 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             Assert.True(MainFormDriver.WaitFor(() => probe.Run(main => MainFormDriver.Status(main)) == RemoteDesktopMessage.ERR_CANNOTSENDALERTMAIL));
         }
 
+        [Fact]
+        public void WithJapaneseInOptionsTheAlertMailIsJapanese()
+        {
+            WriteSettings(setting => setting.UILanguage = "ja", new[] { "down", "down..invalid", null });
+            ProgramProbe probe = _Host.Start();
+
+            Assert.True(PingRound(probe, "down", 1));
+            Assert.True(PingRound(probe, "down", 2));
+            Assert.True(MainFormDriver.WaitFor(() => Mails.Length == 1));
+            string[] mail = Decode(Mails[0]);
+            Assert.Equal("リモート デスクトップの警告", mail[0]);
+            Assert.StartsWith("down (down..invalid) が 2 回続けて ping に応答しませんでした。日時: ", mail[1]);
+        }
+
         /// <summary>
-        /// Makes the next ping due, calls the timer's handler and waits until the host's stored count is the one expected.
+        /// The subject (B-encoded) and the body of a mail, decoded by their charset; the body's lines joined.
+        /// </summary>
+        private static string[] Decode(string mail)
+        {
+            Match subject = Regex.Match(mail, @"Subject: =\?([^?]+)\?B\?([^?]+)\?=");
+            string body = mail.Substring(mail.IndexOf("\r\n\r\n") + 4);
+            Encoding encoding = Encoding.GetEncoding(Regex.Match(mail, "charset=\"?([^\";\r]+)").Groups[1].Value);
+            return new[]
+            {
+                Encoding.GetEncoding(subject.Groups[1].Value).GetString(Convert.FromBase64String(subject.Groups[2].Value)),
+                encoding.GetString(Encoding.ASCII.GetBytes(body)).Replace("\r\n", ""),
+            };
+        }
+
+        /// <summary>
+        /// Makes the next ping due and calls the timer's handler until the host's stored count is the one expected: the
+        /// program skips a host whose last ping has not completed yet (its worker is busy until the window thread has
+        /// taken its end), so a round that came too early is called again.
         /// </summary>
         private static bool PingRound(ProgramProbe probe, string name, int expected)
         {
-            probe.Run(main =>
+            return MainFormDriver.WaitFor(() => probe.Run((main, arg) =>
             {
+                object[] hostAndCount = (object[])arg;
+                if (MainFormDriver.NotAvailableCount(main, hostAndCount[0]) == (int)hostAndCount[1])
+                {
+                    return true;
+                }
                 typeof(MainForm).GetField("_NextPingTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, DateTime.MinValue);
-                return MainFormDriver.Press(main, "selrivanTimer_Tick");
-            });
-            return MainFormDriver.WaitFor(() => probe.Run((main, arg) => MainFormDriver.NotAvailableCount(main, arg), name) == expected);
+                return !MainFormDriver.Press(main, "selrivanTimer_Tick");
+            }, new object[] { name, expected }));
         }
 
         private string[] Mails

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
@@ -17,6 +18,9 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
 
         public ProgramHost()
         {
+            // The program's messages follow the UI culture (Japanese, English for "en"): the tests read them in English
+            // whatever the machine's language, here and in the program's domain (ProgramProbe.Start)
+            CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.GetCultureInfo("en");
             string testsOutput = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             string output = Path.GetFullPath(Path.Combine(testsOutput, "..", "..", "..", "006_SELRIVANApplicationsSELRIVANRemo", "bin", Path.GetFileName(testsOutput)));
             foreach (string file in Directory.GetFiles(output, "*", SearchOption.AllDirectories))

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -71,6 +72,7 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
         public void Start(string program)
         {
             SELRIVANFormCommon.WindowPositionFilePath = Path.Combine(Path.GetDirectoryName(program), "WindowPosition.xml");
+            CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.GetCultureInfo("en");
             _Thread = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(program));
             _Thread.Start();
         }

@@ -2,36 +2,40 @@ namespace SELRIVAN.Commons.ElreVel.Commons
 {
     /// <summary>
     /// 共通メッセージ
+    /// 文言は SELRIVANMessage.resx（既定、日本語）と SELRIVANMessage.en.resx（英語）にあり、
+    /// 現在のスレッドの CurrentUICulture に従って引かれます。
     /// </summary>
     public class SELRIVANMessage
     {
+        private static readonly global::System.Resources.ResourceManager resourceMan = new global::System.Resources.ResourceManager("SELRIVAN.Commons.ElreVel.Commons.SELRIVANMessage", typeof(SELRIVANMessage).Assembly);
+
         #region ログ
         /// <summary>
         /// ログ行 {0}=日時、{1}=発行元クラス名、{2}=メッセージ
         /// </summary>
         public static string LOG_TRACELINE
         {
-            get { return "{0:yyyy/MM/dd HH:mm:ss.fff} [{1}] {2}"; }
+            get { return resourceMan.GetString("LOG_TRACELINE"); }
         }
 
         public static string LOG_STARTINSTANCE
         {
-            get { return "Start instance"; }
+            get { return resourceMan.GetString("LOG_STARTINSTANCE"); }
         }
 
         public static string LOG_STOPINSTANCE
         {
-            get { return "Stop instance"; }
+            get { return resourceMan.GetString("LOG_STOPINSTANCE"); }
         }
 
         public static string LOG_STARTPROCESS
         {
-            get { return "Start process: {0}"; }
+            get { return resourceMan.GetString("LOG_STARTPROCESS"); }
         }
 
         public static string LOG_STOPPROCESS
         {
-            get { return "Stop process: {0}"; }
+            get { return resourceMan.GetString("LOG_STOPPROCESS"); }
         }
         #endregion
 
@@ -41,7 +45,7 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         /// </summary>
         public static string ERR_REQUIREDTOINPUT1
         {
-            get { return "{0} is required."; }
+            get { return resourceMan.GetString("ERR_REQUIREDTOINPUT1"); }
         }
 
         /// <summary>
@@ -49,7 +53,7 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         /// </summary>
         public static string ERR_INVALIDVALUE
         {
-            get { return "{0} is invalid."; }
+            get { return resourceMan.GetString("ERR_INVALIDVALUE"); }
         }
 
         /// <summary>
@@ -57,7 +61,7 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         /// </summary>
         public static string ERR_NOTNOTINPUTTED
         {
-            get { return "{0} has not been entered."; }
+            get { return resourceMan.GetString("ERR_NOTNOTINPUTTED"); }
         }
 
         /// <summary>
@@ -65,7 +69,7 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         /// </summary>
         public static string ERR_REQUIREDTOINPUTNO_GREATER
         {
-            get { return "{0} must be a number greater than {1}."; }
+            get { return resourceMan.GetString("ERR_REQUIREDTOINPUTNO_GREATER"); }
         }
 
         /// <summary>
@@ -73,7 +77,7 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         /// </summary>
         public static string ERR_CLASSNOTREGISTERED
         {
-            get { return "Class \"{0}\" is not registered."; }
+            get { return resourceMan.GetString("ERR_CLASSNOTREGISTERED"); }
         }
         #endregion
 
@@ -83,7 +87,7 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         /// </summary>
         public static string ITEM_VERSION_FORMAT
         {
-            get { return "{0}.{1}.{2}.{3}"; }
+            get { return resourceMan.GetString("ITEM_VERSION_FORMAT"); }
         }
         #endregion
     }
