@@ -11,9 +11,11 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons;
+using SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop;
 using SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.Common;
 using SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.RemoteDesktop;
 using SELRIVAN.Commons.ElreVel.Commons;
@@ -115,6 +117,37 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             string[] mail = Decode(Mails[0]);
             Assert.Equal("リモート デスクトップの警告", mail[0]);
             Assert.StartsWith("down (down..invalid) が 2 回続けて ping に応答しませんでした。日時: ", mail[1]);
+        }
+
+        [Fact]
+        public void AnSMTPUserNameEmptiedInOptionsIsReportedAndNoMailGoesOut()
+        {
+            WriteSettings(SetLogin, new[] { "down", "down..invalid", null });
+            ProgramProbe probe = _Host.Start();
+            probe.Post(main => MainFormDriver.Press(main, "barOption_ItemClick"));
+            Assert.True(MainFormDriver.WaitFor(() => probe.Run(main => EmptyUserNameAndOK(main))));
+
+            Assert.True(PingRound(probe, "down", 1));
+            Assert.True(PingRound(probe, "down", 2));
+            string message = string.Format(RemoteDesktopMessage.ERR_REQUIREDTOINPUTFORSMTP, RemoteDesktopMessage.ITEM_USERNAME);
+            Assert.True(MainFormDriver.WaitFor(() => probe.Run(main => MainFormDriver.Status(main)) == message));
+            Assert.Empty(Mails);
+        }
+
+        /// <summary>
+        /// Empties the SMTP user name of the open Options dialog and clicks OK; false while the dialog is not shown.
+        /// </summary>
+        private static bool EmptyUserNameAndOK(MainForm main)
+        {
+            RemoteDesktopSystemSettingForm form = Application.OpenForms.OfType<RemoteDesktopSystemSettingForm>().FirstOrDefault(shown => shown.Visible);
+            if (form == null)
+            {
+                return false;
+            }
+            ((BaseEdit)typeof(RemoteDesktopSystemSettingForm).GetField("dataSMTPUserName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).EditValue = "";
+            form.ValidateChildren();
+            ((Button)typeof(RemoteDesktopSystemSettingForm).GetField("buttonOK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+            return true;
         }
 
         /// <summary>

@@ -401,6 +401,12 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop
               // 7.00:00:00.
               row.UpdateIntervalTime = new TimeSpan(Convert.ToInt32(dataUpdateInterval.EditValue), 0, 0, 0);
             }
+            // A user name typed and deleted again leaves "" in the row; it is stored unset, as before
+            // anything was typed, so SendAlertMail reports the missing SMTP user name.
+            if (this.dataSMTPUserName.IsNull())
+            {
+              row.SetSMTPUserNameNull();
+            }
 
             // The returned row belongs to this form's dataSetSelected, not the row the caller
             // passed in. A fresh table replaces any earlier ReturnCodes.

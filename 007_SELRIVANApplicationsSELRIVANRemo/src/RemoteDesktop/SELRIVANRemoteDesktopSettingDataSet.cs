@@ -135,6 +135,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.PelveNor.RemoteDesktop
             public void SetSettingFilePassword2Null() { this["SettingFilePassword2"] = DBNull.Value; }
             public void SetPreviousSettingFilePasswordNull() { this["PreviousSettingFilePassword"] = DBNull.Value; }
             public void SetSMTPPassword2Null() { this["SMTPPassword2"] = DBNull.Value; }
+            public void SetSMTPUserNameNull() { this["SMTPUserName"] = DBNull.Value; }
         }
         #endregion
     }
