@@ -176,7 +176,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                     var lcontrol = panelControl;
 
                     lMBCRDPHelper.Size = new System.Drawing.Size(lcontrol.Width, lcontrol.Height);
-                    lMBCRDPHelper.FullScreenTitle = row.Name;
+                    lMBCRDPHelper.FullScreenTitle = row.IsNull("Name") ? String.Empty : row.Name;
 
                     if (row.IsServerNull() == false)
                     {

@@ -4,6 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -402,12 +404,19 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
         public void TheTemporaryButtonOpensASessionTabForAServerWithoutAName()
         {
             Start(Host("server1", null, "127.0.0.1"));
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
             _Probe.Post(main => Click(main, "barNew_ItemClick"));
             WaitForForm(SettingForm);
-            Submit(SettingForm, "buttonTemporary", "dataAddress", "localhost");
+            Submit(SettingForm, "buttonTemporary", "dataAddress", "localhost", "dataPort", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
 
             Until(() => _Probe.Run(main => main.MdiChildren.OfType<RemoteDesktopForm>().Any(form => Equals(form.CurrentRow["Server"], "localhost"))), "the session tab");
             NoMessage();
+            Do(main => Click(main, "barConnect_ItemClick"));
+            System.Threading.Tasks.Task<TcpClient> accept = listener.AcceptTcpClientAsync();
+            Assert.True(accept.Wait(TimeSpan.FromSeconds(20)), "no connection");
+            accept.Result.Close();
+            listener.Stop();
 
             // a host focused afterwards can be edited and deleted again
             Focus("server1");
