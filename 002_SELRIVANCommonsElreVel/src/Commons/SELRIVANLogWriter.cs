@@ -341,7 +341,8 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         {
             TraceSource trace = this._TraceSource;
 
-            // Listeners are removed from the source here without the flush that Close performs.
+            // Text writer listeners are flushed and closed before being removed from the source.
+            Close();
             trace.Listeners.Clear();
             GC.SuppressFinalize(this);
         }
