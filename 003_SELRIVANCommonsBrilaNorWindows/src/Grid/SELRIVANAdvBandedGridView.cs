@@ -138,7 +138,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
 
     /// <summary>
     /// Builds clipboard text with every value quoted, tabs between cells and CRLF between rows.
-    /// AllRow walks visible row indexes 0..RowCount-1. Other modes use the selected rows, and
+    /// AllRow walks data row handles 0..DataRowCount-1. Other modes use the selected rows, and
     /// cell-select mode copies only the selected cells.
     /// </summary>
     public string GetSelectedValues(SELRIVANGridCopyParameter param) {
@@ -146,7 +146,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
       int[] selRows = new int[0];
       if (param.CopyType== SELRIVANGridCopyParameter.CopyTypeEnum.AllRow) {
         ArrayList list=new ArrayList();
-        for (int i=0;i< this.RowCount;i++) {
+        for (int i=0;i< this.DataRowCount;i++) {
           list.Add(i);
         }
         selRows = (int[])list.ToArray(typeof(int));
@@ -416,9 +416,9 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
         if (rep is RepositoryItemGridLookUpEdit) {
           RepositoryItemGridLookUpEdit lane = (RepositoryItemGridLookUpEdit)rep;
           for(int i = 0; i < lane.View.RowCount; i++) {
-            string dis=lane.GetDisplayText(i);
+            object val=lane.GetKeyValue(i);
+            string dis=lane.GetDisplayText(val);
             if (dis == text) {
-              object val=lane.GetKeyValue(i);
               row[fieldName] = ConvertType(fieldType, val);
             }
           }

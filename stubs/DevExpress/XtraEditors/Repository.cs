@@ -140,7 +140,16 @@ namespace DevExpress.XtraEditors.Repository
             get { return valueMember; }
             set { Set(ref valueMember, value ?? ""); }
         }
-        public string GetDisplayText(int rowIndex) { return Convert.ToString(GetField(rowIndex, DisplayMember)); }
+        // The text shown for an edit value: the DisplayMember of the row whose ValueMember equals it.
+        public string GetDisplayText(object editValue)
+        {
+            IList list = ListBindingHelper.GetList(DataSource) as IList;
+            for (int i = 0; list != null && i < list.Count; i++)
+            {
+                if (Equals(GetKeyValue(i), editValue)) return Convert.ToString(GetField(i, DisplayMember));
+            }
+            return NullText ?? "";
+        }
         public object GetKeyValue(int rowIndex) { return GetField(rowIndex, ValueMember); }
         private object GetField(int rowIndex, string member)
         {

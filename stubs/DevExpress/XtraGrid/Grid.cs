@@ -219,6 +219,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn FocusedColumn { get; set; }
         public BaseEdit ActiveEditor { get { return null; } }
         public int RowCount { get { return Rows.Count; } }
+        // Rows are not grouped here, so every row is a data row.
+        public int DataRowCount { get { return RowCount; } }
         public int FocusedRowHandle { get { return GridControl?.Table.CurrentCell?.RowIndex ?? -1; } }
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
