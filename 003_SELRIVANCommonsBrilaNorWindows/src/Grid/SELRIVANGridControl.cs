@@ -295,10 +295,11 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
         /// </summary>
         public void EndEditControl()
         {
-            // Every view is cast to GridView, so a view of another type throws
-            // InvalidCastException.
-            foreach (GridView gView in this.Views)
+            // Views that are not column views are skipped.
+            foreach (BaseView bView in this.Views)
             {
+                ColumnView gView = bView as ColumnView;
+                if (gView == null) continue;
                 // The editor is closed first so its value reaches the row before the row is saved.
                 gView.CloseEditor();
                 gView.UpdateCurrentRow();
@@ -310,8 +311,10 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
         /// </summary>
         public void CancelEditControl()
         {
-            foreach (GridView gView in this.Views)
+            foreach (BaseView bView in this.Views)
             {
+                ColumnView gView = bView as ColumnView;
+                if (gView == null) continue;
                 gView.CloseEditor();
                 // Discards changes to the current row after closing the editor.
                 gView.CancelUpdateCurrentRow();
