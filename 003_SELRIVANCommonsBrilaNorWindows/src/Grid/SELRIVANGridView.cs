@@ -178,11 +178,11 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
             string csvData = string.Empty;
 
             int[] rows = new int[] { };
-            // AllRow copies every visible row handle from 0 to RowCount-1. Any other copy type
+            // AllRow copies every data row handle from 0 to DataRowCount-1. Any other copy type
             // uses the current selection.
             if (param.CopyType == SELRIVANGridCopyParameter.CopyTypeEnum.AllRow) {
                 System.Collections.ArrayList list = new System.Collections.ArrayList();
-                for (int i = 0; i < this.RowCount; i++) {
+                for (int i = 0; i < this.DataRowCount; i++) {
                     list.Add(i);
                 }
                 rows = (int[])list.ToArray(typeof(int));
@@ -309,10 +309,10 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
                             break;
                         }
 
-                        // The column index comes from the position j in the flat array of all
-                        // selected cells, not from the position within the row. For example, with
-                        // 3 pasted columns, j = 4 takes column 1.
-                        int cCol = (j + 1) % csvColumns.Length;
+                        // The column index comes from the position of the cell within this row's
+                        // selected cells, counted from where this row's pass started. For example,
+                        // with 3 pasted columns, the fifth cell of the row takes column 1.
+                        int cCol = (j - _PastePreviousCellNo + 1) % csvColumns.Length;
                         if (cCol == 0) {
                             cCol = csvColumns.Length;
                         }
@@ -484,9 +484,9 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
                 if (item is RepositoryItemGridLookUpEdit) {
                     RepositoryItemGridLookUpEdit lookup = (RepositoryItemGridLookUpEdit)item;
                     for (int i = 0; i < lookup.View.RowCount; i++) {
-                        string displayText = lookup.GetDisplayText(i);
+                        object keyValue = lookup.GetKeyValue(i);
+                        string displayText = lookup.GetDisplayText(keyValue);
                         if (displayText == text) {
-                            object keyValue = lookup.GetKeyValue(i);
                             row[fieldName] = ConvertType(fieldType, keyValue);
                         }
                     }
