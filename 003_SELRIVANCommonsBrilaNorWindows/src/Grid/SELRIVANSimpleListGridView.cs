@@ -122,9 +122,9 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
 						{
 							object checkBoxValue = this.GetRowCellValue(rowHandle, gridColumn);
 
-							// bool.Parse throws when the cell holds text that is not "True" or
+							// Convert.ToBoolean throws when the cell holds text that is not "True" or
 							// "False", such as "1".
-							if (checkBoxValue != null && checkBoxValue != DBNull.Value && checkBoxValue != null && bool.Parse(Convert.ToString(checkBoxValue)))
+							if (checkBoxValue != null && checkBoxValue != DBNull.Value && checkBoxValue != null)
 							{
 								bool isChecked = Convert.ToBoolean(checkBoxValue);
 
@@ -309,6 +309,8 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
 				}
 				else
 				{
+					_SelectedRowCache.Clear();
+
 					if (this.SelectionDisplayMode == SELRIVAN.Commons.BrilaNor.Windows.Grid.SELRIVANSimpleListGridView.SelectionDisplayModeEnum.CheckBox && !string.IsNullOrEmpty(this.SelectedFieldName))
 					{
 						GridColumn gridColumn = this.Columns[this.SelectedFieldName];
@@ -477,7 +479,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
 						_PreviousRow = 0;
 					}
 
-					if (!_IsMoved)
+					if (!_IsMoved && hInfo.InRow)
 					{
 						DataRowView dataRowView = (DataRowView)this.GetRow(this.FocusedRowHandle);
 
@@ -550,7 +552,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
 
 					// For example, a current row of 2 and a previous row of 5 selects handles 2 to
 					// 5 inclusive. A negative previous handle, such as -1 or a group row, gives a
-					// null row at the cast below.
+					// null row, which is skipped below.
 					if (currentRow < previousRow)
 					{
 						upperValue = currentRow;
@@ -567,7 +569,10 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
 					for (int rowHandle = upperValue; rowHandle <= lowerValue; rowHandle++)
 					{
 						DataRowView dataRowView = (DataRowView)this.GetRow(rowHandle);
-						_SelectedRowCache[dataRowView.Row] = dataRowView.Row;
+						if (dataRowView != null)
+						{
+							_SelectedRowCache[dataRowView.Row] = dataRowView.Row;
+						}
 					}
 				}
 				else

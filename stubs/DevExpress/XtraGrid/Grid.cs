@@ -340,6 +340,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         public GridHitInfo(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
+        public bool InRow { get { return RowHandle >= 0; } }
     }
 
     public class GridViewInfo : BaseViewInfo
