@@ -133,8 +133,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
 
 		/// <summary>
 		/// Starts one character before the end of the current selection so that the search finds
-		/// the comma that closes it. With an empty selection at 0 this index is -1, and IndexOf
-		/// throws.
+		/// the comma that closes it. With an empty selection at 0 the index stays 0.
 		/// </summary>
 		private void SelectNext()
 		{
@@ -146,15 +145,18 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
 				{
 					int selectionStart = this.SelectionStart + this.SelectionLength;
 
-					selectionStart--;
+					if (selectionStart > 0)
+					{
+						selectionStart--;
+					}
 
 					int markStart = (value.IndexOf(',', selectionStart) != -1) ? value.IndexOf(',', selectionStart) : value.Length;
 					// For example, in "ab, cd" with "ab" selected, markStart is 2 and markEnd is
-					// 2. Because the search starts at the comma itself, markEnd equals markStart,
-					// and the code falls back to SelectCurrent.
-					int markEnd = (value.IndexOf(',', markStart) != -1) ? value.IndexOf(',', markStart) : value.Length;
+					// 6. The search starts after the comma, so markEnd ends the next entry; at the
+					// last entry the code falls back to SelectCurrent.
+					int markEnd = (markStart < value.Length && value.IndexOf(',', markStart + 1) != -1) ? value.IndexOf(',', markStart + 1) : value.Length;
 
-					markEnd = (value.IndexOf(',', markStart) != -1) ? value.IndexOf(',', markStart) : value.Length;
+					markEnd = (markStart < value.Length && value.IndexOf(',', markStart + 1) != -1) ? value.IndexOf(',', markStart + 1) : value.Length;
 
 					if (markEnd > markStart)
 					{
@@ -201,9 +203,9 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
 
 					if(selectionStart > 0)
 					{
-						// Substring throws when the caret is at the end of the text, because
-						// selectionStart then exceeds the length.
-						value = value.Substring(0, selectionStart);
+						// The cut is limited to the text length when the caret is at the end of
+						// the text.
+						value = value.Substring(0, Math.Min(selectionStart, value.Length));
 
 						int markStart = (value.LastIndexOf(',') != -1) ? value.LastIndexOf(',') : 0;
 
