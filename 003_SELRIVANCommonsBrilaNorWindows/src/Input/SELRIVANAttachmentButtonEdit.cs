@@ -43,11 +43,15 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
         }
 
         /// <summary>
-        /// Left empty so the base editor does not handle keys itself; all navigation happens in
-        /// OnKeyUp.
+        /// Does not call the base so the base editor does not handle keys itself; Delete and
+        /// Backspace are suppressed so the text stays intact, and all navigation happens in OnKeyUp.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
+            {
+                e.SuppressKeyPress = true;
+            }
         }
         protected override void OnKeyUp(KeyEventArgs e)
         {
@@ -139,15 +143,18 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
                     int SelStart = (this.SelectionStart + this.SelectionLength);
 
                     // Stepping back one character keeps the search inside the current selection so
-                    // its own closing comma is found. With a selection length of 0 at position 0
-                    // this becomes -1, and IndexOf with a negative start throws.
-                    SelStart--;
+                    // its own closing comma is found. At position 0 with a selection length of 0
+                    // it stays at 0.
+                    if (SelStart > 0)
+                    {
+                        SelStart--;
+                    }
 
                     int IndexTo = TextString.IndexOf(',', SelStart) != -1 ? TextString.IndexOf(',', SelStart) : TextString.Length;
 
                     int IndexTmp = TextString.IndexOf(',', IndexTo) != -1 ? TextString.IndexOf(',', IndexTo) : TextString.Length;
 
-                    IndexTmp = TextString.IndexOf(',', IndexTo) != -1 ? TextString.IndexOf(',', IndexTo) : TextString.Length;
+                    IndexTmp = TextString.IndexOf(',', Math.Min(IndexTo + 1, TextString.Length)) != -1 ? TextString.IndexOf(',', Math.Min(IndexTo + 1, TextString.Length)) : TextString.Length;
 
                     // IndexTmp equals IndexTo when no comma follows, which means there is no next
                     // entry.
@@ -195,7 +202,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
 
                     if (SelStart > 0)
                     {
-                        TextString = TextString.Substring(0, SelStart);
+                        TextString = TextString.Substring(0, Math.Min(SelStart, TextString.Length));
 
                         int IndexTmp = TextString.LastIndexOf(',') != -1 ? TextString.LastIndexOf(',') : 0;
 
