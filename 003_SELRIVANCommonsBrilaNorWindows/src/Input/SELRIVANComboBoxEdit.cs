@@ -47,8 +47,9 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
 
             if (buttonInfo.Button.Kind == ButtonPredefines.Delete)
             {
-                // Cast to string; an EditValue of a different type throws here.
-                string ItemText = (string)this.EditValue;
+                // Cast to string; a database null gives null, and an EditValue of another type
+                // throws here.
+                string ItemText = this.EditValue == DBNull.Value ? null : (string)this.EditValue;
 
                 if (string.IsNullOrEmpty(ItemText) == false)
                 {
@@ -99,7 +100,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
             {
                 bool Add = false;
 
-                string SelText = (string)this.EditValue;
+                string SelText = this.EditValue == DBNull.Value ? null : (string)this.EditValue;
                 SelText = SelText != null ? SelText.Trim() : null;
                 TextString = string.Empty;
 
