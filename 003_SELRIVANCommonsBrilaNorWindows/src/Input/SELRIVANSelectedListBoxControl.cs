@@ -197,9 +197,13 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
                         foreach (string list in lists)
                         {
                             int cnt = 0;
-                            // Unlike the getter, this path has no null checks, so a DataSource
-                            // that is not a BindingSource over a DataSet throws here.
+                            // With nothing bound yet, the stored value is applied later; a
+                            // DataSource that is not a BindingSource over a DataSet throws here.
                             BindingSource bs = (BindingSource)DataSource;
+                            if (bs == null || bs.DataSource == null)
+                            {
+                                return;
+                            }
                             DataSet ds = (DataSet)bs.DataSource;
                             DataView dv = new DataView(ds.Tables[bs.DataMember]);
                             foreach (DataRowView drv in dv)
