@@ -248,7 +248,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
         {
             try
             {
-                if ((this._AutoToolTip) && (base.Properties.PasswordChar == '\0'))
+                if ((this._AutoToolTip) && (base.Properties.PasswordChar == '\0') && (!base.Properties.UseSystemPasswordChar))
                 {
                     base.ToolTip = this.Text;
                 }

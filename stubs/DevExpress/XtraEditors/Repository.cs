@@ -47,6 +47,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         private int maxLength;
         private char passwordChar;
+        private bool useSystemPasswordChar;
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength
         {
@@ -57,6 +58,11 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return passwordChar; }
             set { Set(ref passwordChar, value); }
+        }
+        public bool UseSystemPasswordChar
+        {
+            get { return useSystemPasswordChar; }
+            set { Set(ref useSystemPasswordChar, value); }
         }
     }
 
