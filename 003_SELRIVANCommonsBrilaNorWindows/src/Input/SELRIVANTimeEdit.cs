@@ -15,6 +15,11 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
     [ToolboxItem(true), Description("Allows an end-user to edit time values."), ToolboxBitmap(typeof(DevExpress.XtraEditors.BaseEdit), "Bitmaps256.TimeEdit.bmp")]
     public class SELRIVANTimeEdit : TimeEdit, IMBCReadableControl, IMBCControl
     {
+        public SELRIVANTimeEdit()
+        {
+            this.EnterMoveNextControl = true;
+        }
+
         [Description("Gets or sets whether focus is moved to the next control in the TAB order when the ENTER key is pressed."), Category("Behavior"), DefaultValue(true)]
         public override bool EnterMoveNextControl
         {
