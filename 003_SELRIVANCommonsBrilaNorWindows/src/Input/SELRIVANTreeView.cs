@@ -26,9 +26,9 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
         }
 
         /// <summary>
-        /// Clears the tree and collects distinct non-null group values; it adds no nodes, and each
-        /// group value in turn is set as the view's RowFilter, so the last one stays applied to the
-        /// shared view.
+        /// Clears the tree and collects distinct non-null group values; it adds one node per group
+        /// holding that group's rows, setting each group value in turn as the view's RowFilter and
+        /// restoring the original filter afterwards.
         /// </summary>
         public void SetGroupTree(object dataObject, string valueField, string textField, string groupField)
         {
@@ -53,10 +53,31 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
                             }
                         }
                     }
+                    string oldFilter = dv.RowFilter;
                     foreach (string group in groups)
                     {
                         dv.RowFilter = groupField + " = '" + group.Replace("'", "''") + "'";
+                        if (!string.IsNullOrEmpty(oldFilter))
+                        {
+                            dv.RowFilter = "(" + oldFilter + ") AND (" + dv.RowFilter + ")";
+                        }
+                        TreeNode groupNode = new TreeNode(group);
+                        groupNode.Name = group;
+                        foreach (DataRowView drv in dv)
+                        {
+                            if ((drv.Row[valueField] != DBNull.Value) && (drv.Row[textField] != DBNull.Value))
+                            {
+                                string text = Convert.ToString(drv.Row[textField]);
+                                TreeNode tn = new TreeNode();
+                                tn.Name = Convert.ToString(drv.Row[valueField]);
+                                tn.Text = text;
+                                tn.ToolTipText = text;
+                                groupNode.Nodes.Add(tn);
+                            }
+                        }
+                        this.Nodes.Add(groupNode);
                     }
+                    dv.RowFilter = oldFilter;
                 }
             }
         }
@@ -153,10 +174,12 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
                             TreeNode tempNode = (TreeNode)args[TREENODE_FIELD];
                             if (tempNode != null)
                             {
-                                // Adding a node to this.Nodes removes it from tempNode.Nodes,
-                                // which changes the collection being enumerated.
-                                foreach (TreeNode tn in tempNode.Nodes)
+                                // Each node is detached from tempNode.Nodes before it is added
+                                // to this.Nodes.
+                                while (tempNode.Nodes.Count > 0)
                                 {
+                                    TreeNode tn = tempNode.Nodes[0];
+                                    tn.Remove();
                                     this.Nodes.Add(tn);
                                 }
                             }
