@@ -97,10 +97,10 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
 		/// <summary>
 		/// 権限チェックを行う（既定は許可、派生クラスで制限する）
 		/// </summary>
-		/// <param name="className">フォームのクラス名</param>
+		/// <param name="permissionName">権限名</param>
 		/// <param name="codes">引数</param>
 		/// <returns>許可(true) | 不許可(false)</returns>
-		public virtual bool HasPermission(string className, Hashtable codes)
+		public virtual bool HasPermission(string permissionName, Hashtable codes)
 		{
 			return true;
 		}

@@ -281,7 +281,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
           if (ret && control is MBCDBControlBase)
           {
             MBCDBControlBase dbControl = (MBCDBControlBase)control;
-            ret = dbControl.HasPermission(name, codes);
+            ret = dbControl.HasPermission(permissionName, codes);
           }
         }
       }
