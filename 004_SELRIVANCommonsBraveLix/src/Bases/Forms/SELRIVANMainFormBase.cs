@@ -270,7 +270,6 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
                     if (form.OpenForm(this.FormParams))
                     {
                         form.Show();
-                        global = true;
                     }
                     else
                     {
