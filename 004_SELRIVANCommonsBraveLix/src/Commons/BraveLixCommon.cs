@@ -48,7 +48,7 @@ namespace SELRIVAN.Commons.BraveLix.Commons
                 MBCDBFormWorkerHelper workerHelper = (MBCDBFormWorkerHelper)e.Argument;
 
                 // With a null sender or a null work method no result is set, so e.Result is null
-                // on completion and the cast there fails inside its catch.
+                // on completion and no callback is made.
                 if (workerHelper.Sender != null && workerHelper.WorkMethod != null)
                 {
                     MBCDBFormWorkerResultHelper resultHelper = new MBCDBFormWorkerResultHelper(workerHelper, null);
@@ -90,11 +90,13 @@ namespace SELRIVAN.Commons.BraveLix.Commons
 
         private static void WorkerJob_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            MBCDBFormWorkerResultHelper resultHelper = null;
+
             try
             {
-                MBCDBFormWorkerResultHelper resultHelper = (MBCDBFormWorkerResultHelper)e.Result;
+                resultHelper = (MBCDBFormWorkerResultHelper)e.Result;
 
-                if (resultHelper.Sender != null && resultHelper.CallBackMethod != null)
+                if (resultHelper != null && resultHelper.Sender != null && resultHelper.CallBackMethod != null)
                 {                    
                     OnWorkJobCompleted method = (OnWorkJobCompleted)resultHelper.CallBackMethod;
                     method(sender, resultHelper);                    
@@ -102,7 +104,7 @@ namespace SELRIVAN.Commons.BraveLix.Commons
             }
             catch (Exception ex)
             {
-                ThrowError(sender, ex);
+                ThrowError(resultHelper != null && resultHelper.Sender != null ? resultHelper.Sender : sender, ex);
             }          
         }
 
