@@ -234,7 +234,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                         String info = dispositionInfomation.Trim("\r\n \t".ToCharArray());
                         int index_2;
                         if (info.StartsWith("filename", StringComparison.CurrentCultureIgnoreCase)) {
-                            var rfc2231Regex = new Regex(@"^filename\*[\d+]\*=");
+                            var rfc2231Regex = new Regex(@"^filename\*\d+\*=");
                             // A value holding "=?" and "?=" is read as a MIME encoded word and
                             // decoded into text. It is stored as a string, not a byte segment.
                             if (info.Contains("=?") && info.Contains("?=")) {
@@ -389,7 +389,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
             // the prefix length; continuation lines start at the full prefix length.
             int byteCount = writingBuffer.Length - 1;
             var tmpFileName = encoding.GetBytes(FileName);
-            var tmpFileNameString = Encoding.ASCII.GetString(tmpFileName);
+            var tmpFileNameString = Encoding.GetEncoding("iso-8859-1").GetString(tmpFileName);
             // Letters and digits are copied as they are. Each run of other characters becomes %xx
             // escapes, one per byte, and a run grows only while the escaped line stays within
             // maxFileNameLength.
@@ -409,7 +409,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                             break;
                         }
                     }
-                    Byte[] tmpByte = Encoding.ASCII.GetBytes(s);
+                    Byte[] tmpByte = Encoding.GetEncoding("iso-8859-1").GetBytes(s);
                     foreach (Byte bt in tmpByte) {
                         // "{0:x}" writes lowercase hex, so the byte 0x2F becomes "%2f".
                         tmpString += String.Format("%{0:x}", bt);
