@@ -178,6 +178,10 @@ namespace SELRIVAN.Commons.BrateLix.Commons
                         string[] rows = HeaderText.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
                         string contentTypeText = SELRIVANProtocolCommon.GetHeaderFieldValue(rows, "Content-Type", true);
+                        if (string.IsNullOrEmpty(contentTypeText))
+                        {
+                            contentTypeText = "text/plain";
+                        }
                         SELRIVANCommon.LogWriteMessage(this, TraceEventType.Verbose, string.Format("Content-Type: {0}", contentTypeText));
 
                         string[] contentTypeTexts = null;
@@ -252,8 +256,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons
                                 }
                             }
 
-                            // Read only when a Content-Type is present; a part without
-                            // Content-Type returns false before this point.
+                            // A part without Content-Type is treated as text/plain above.
                             string contentDispositionText = SELRIVANProtocolCommon.GetHeaderFieldValue(rows, "Content-Disposition", true);
                             SELRIVANCommon.LogWriteMessage(this, TraceEventType.Verbose, string.Format("Content-Disposition: {0}", contentDispositionText));
                             // 添付ファイルかどうた
