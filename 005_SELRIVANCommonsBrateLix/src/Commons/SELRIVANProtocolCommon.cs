@@ -205,8 +205,8 @@ namespace SELRIVAN.Commons.BrateLix.Commons
                                 // B形式
                                 if (type.Equals("B", StringComparison.CurrentCultureIgnoreCase))
                                 {
-                                    // Malformed base64 throws here outside the inner try; with no
-                                    // catch in this method, the exception reaches the caller.
+                                    // Malformed base64 throws here outside the inner try; the
+                                    // outer catch then returns the text as given.
                                     byte[] b64Byte = Convert.FromBase64String(encText);
                                     try
                                     {
@@ -225,8 +225,8 @@ namespace SELRIVAN.Commons.BrateLix.Commons
                                 else
                                 {
                                     // Q text is decoded with the quoted-printable decoder;
-                                    // underscores are not turned into spaces.
-                                    byte[] qpByte = GetByteFromQuotedPrintedText(encText);
+                                    // underscores are turned into spaces first.
+                                    byte[] qpByte = GetByteFromQuotedPrintedText(encText.Replace("_", " "));
                                     try
                                     {
                                         Encoding msword = Encoding.GetEncoding(encoding);
@@ -258,6 +258,10 @@ namespace SELRIVAN.Commons.BrateLix.Commons
                 {
                     text = sb.ToString();
                 }
+            }
+            catch (FormatException)
+            {
+                // Leave text as it was given.
             }
             finally
             {
