@@ -10,8 +10,10 @@ namespace SELRIVANRemoteDesktop.Tests.BrateLix
 {
     public class SELRIVANSimpleWebClientTests
     {
-        [Fact]
-        public async Task DownloadDataReturnsTheBody()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public async Task DownloadDataReturnsTheBody(bool chunked)
         {
             // A free port: bound to port 0 by a TcpListener, then handed to the HttpListener.
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -27,7 +29,11 @@ namespace SELRIVANRemoteDesktop.Tests.BrateLix
                 Task<string> server = Task.Run(() =>
                 {
                     HttpListenerContext context = listener.GetContext();
-                    context.Response.ContentLength64 = content.Length;
+                    // Without a length the listener answers the HTTP/1.1 request in chunks.
+                    if (!chunked)
+                    {
+                        context.Response.ContentLength64 = content.Length;
+                    }
                     context.Response.OutputStream.Write(content, 0, content.Length);
                     context.Response.Close();
                     return context.Request.Url.PathAndQuery;

@@ -84,8 +84,8 @@ namespace SELRIVAN.Commons.BrateLix.HTTP
                         // receive response
                         while (true)
                         {
-                            // Reads until the server closes; Content-Length and chunked encoding
-                            // are not handled, so chunk sizes stay in the data.
+                            // Reads until the server closes; Content-Length is not used, and a
+                            // chunked body is joined from its chunks below.
                             int nbytes = sc.Receive(buffer, buffer.Length, SocketFlags.None);
 
                             // no receive bytes -> complete receive
@@ -117,6 +117,30 @@ namespace SELRIVAN.Commons.BrateLix.HTTP
 
                             if (headercheck.Contains("\r\n\r\n"))
                             {
+                                // Each chunk is its size in hex on a line of its own, the data and
+                                // a CRLF; size 0 ends the body, and the trailer after it is dropped.
+                                if (headercheck.IndexOf("Transfer-Encoding: chunked", StringComparison.OrdinalIgnoreCase) != -1)
+                                {
+                                    string sizeLine = string.Empty;
+                                    while (ms.Position < ms.Length)
+                                    {
+                                        sizeLine += ((char)ms.ReadByte()).ToString();
+                                        if (sizeLine.EndsWith("\r\n"))
+                                        {
+                                            int size = Convert.ToInt32(sizeLine.Split(';')[0].Trim(), 16);
+                                            if (size == 0)
+                                            {
+                                                ms.Seek(0, SeekOrigin.End);
+                                                break;
+                                            }
+                                            byte[] chunk = new byte[size];
+                                            ms.Read(chunk, 0, size);
+                                            tms.Write(chunk, 0, size);
+                                            ms.Seek(2, SeekOrigin.Current);
+                                            sizeLine = string.Empty;
+                                        }
+                                    }
+                                }
                                 while (ms.Position < ms.Length)
                                 {
                                     // Everything after the header is copied raw; the status code
