@@ -356,6 +356,13 @@ namespace SELRIVAN.Commons.BrateLix.POP
                             Convert.ToInt32(Settings.Default.DefaultSendTimeout.TotalMilliseconds);
                 }
 
+                // タイムアウトが指定されている場合は優先
+                if (timeout > 0)
+                {
+                    tcpClient.ReceiveTimeout = timeout;
+                    tcpClient.SendTimeout = timeout;
+                }
+
                 // 接続
                 tcpClient.Connect(server, port);
 
@@ -1066,9 +1073,14 @@ namespace SELRIVAN.Commons.BrateLix.POP
                                         // The detected encoding matches the one already used, so
                                         // parsing is attempted once more without fetching again.
                                         // If this throws, the exception goes to the catch below,
-                                        // which only logs it.
+                                        // which logs it and passes it on.
                                         receivedMessage.SetSourceMessage(receivedData);
                                     }
+                                }
+                                else
+                                {
+                                    // エンコーディングが見つからない場合は呼び出し元に例外を投げる
+                                    throw;
                                 }
                             }
                        }
@@ -1080,6 +1092,9 @@ namespace SELRIVAN.Commons.BrateLix.POP
                                     TraceEventType.Warning,
                                     caughtException.Message
                                );
+
+                            // 呼び出し元に例外を投げる
+                            throw;
                        }
                     }
                     // 戻りのコードが失敗を意味している場合
