@@ -241,6 +241,11 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                             string path = RemoteDesktopCommon.GetSettingFilePath();
                             RemoteDesktopCommon.SaveSetting(path);
                         }
+                        else if (!isSearchRow)
+                        {
+                            // 設定変更
+                            ChangeSettings = true;
+                        }
                     }
                 }
             }
@@ -352,12 +357,17 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                     this.dataSetList.RemoteDesktopTable.Rows.Add(newRow);
 
                     // With no opened settings file the default file is saved at once. With an
-                    // opened file the copy stays in memory, and ChangeSettings is not set here.
+                    // opened file the copy stays in memory, and ChangeSettings is set.
                     if (String.IsNullOrEmpty(RemoteDesktopCommon.CurrentSettingFilePath))
                     {
                         // ファイル保存
                         string path = RemoteDesktopCommon.GetSettingFilePath();
                         RemoteDesktopCommon.SaveSetting(path);
+                    }
+                    else
+                    {
+                        // 設定変更
+                        ChangeSettings = true;
                     }
                 }
             }
