@@ -214,9 +214,12 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                             {
                                 autoUpdate = false;
                             }
-                            settingDataRow.AutoUpdate = autoUpdate;
+                            if (settingDataRow != null)
+                            {
+                                settingDataRow.AutoUpdate = autoUpdate;
 
-                            RemoteDesktopCommon.SaveSetting(RemoteDesktopCommon.SettingDataSet);
+                                RemoteDesktopCommon.SaveSetting(RemoteDesktopCommon.SettingDataSet);
+                            }
                         }
                         else
                         {
@@ -239,7 +242,8 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
             }
             catch (Exception)
             {
-                // Any failure here just clears the status bar.
+                // Any failure here clears the status bar and allows a later check to start.
+                checkingUpdate = false;
                 RaiseStatusChanged(this, string.Empty);
             }
         }
@@ -333,7 +337,8 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
             {
                 MethodInvoker method = new MethodInvoker(delegate
                 {
-                    if (this.QuestionMessageBox(this, RemoteDesktopMessage.QUESTION_RESTARTPROGRAMBYUPDATE)
+                    if (!e.Cancelled && e.Error == null
+                            && this.QuestionMessageBox(this, RemoteDesktopMessage.QUESTION_RESTARTPROGRAMBYUPDATE)
                             == DialogResult.Yes)
                     {
                         // A restart happens only if every child form agrees to close. Otherwise
