@@ -575,6 +575,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
 
             catch (Exception ex)
             {
+                isOpened = false;
                 this.ErrorMessageBox(this, ex);
             }
 
