@@ -431,6 +431,13 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
 
             Post(probe, (main, arg) => Handler(main, "barScreenCaptureByHand_ItemClick"));
             WaitFor(probe, (main, arg) => Overlay() != null, null);
+            // A click without a drag selects nothing, and the overlay stays shown for a new drag.
+            double opacityAfterClick = probe.Run(main =>
+            {
+                Raise(Overlay(), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 40, 30, 0));
+                Raise(Overlay(), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 40, 30, 0));
+                return Overlay().Opacity;
+            });
             probe.Run(main =>
             {
                 ScreenCaptureForm overlay = Overlay();
@@ -445,6 +452,7 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             {
                 Assert.Equal(new Size(100, 60), image.Size);
             }
+            Assert.NotEqual(0, opacityAfterClick);
 
             Post(probe, (main, arg) => Handler(main, "barScreenCaptureByHand_ItemClick"));
             WaitFor(probe, (main, arg) => Overlay() != null, null);

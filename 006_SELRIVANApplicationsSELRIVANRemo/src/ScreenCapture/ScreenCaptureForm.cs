@@ -197,6 +197,15 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.ScreenCapture
 
                     //補足領域の作成
                     Rectangle capture = new Rectangle(startX, startY, endX - startX, endY - startY);
+                    if (capture.Width == 0 || capture.Height == 0)
+                    {
+                        // An empty selection cannot be captured, so the overlay returns for a
+                        // new selection.
+                        this._MouseDown = false;
+                        this.Opacity = _InvalidAreaOpcity;
+                        this.Refresh();
+                        return;
+                    }
 
                     //キャプチャ
 
