@@ -509,8 +509,8 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
         {
             var client = _MBCRDPHelper;
 
-            // Connects only when IsConnected is above 0.
-            if (client != null && client.IsConnected > 0)
+            // Connects only when IsConnected is 0.
+            if (client != null && client.IsConnected == 0)
             {
                 _PreviousSetting.Get(client);
 
