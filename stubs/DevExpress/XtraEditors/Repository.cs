@@ -47,6 +47,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         private int maxLength;
         private char passwordChar;
+        private bool useSystemPasswordChar;
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength
         {
@@ -57,6 +58,11 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return passwordChar; }
             set { Set(ref passwordChar, value); }
+        }
+        public bool UseSystemPasswordChar
+        {
+            get { return useSystemPasswordChar; }
+            set { Set(ref useSystemPasswordChar, value); }
         }
     }
 
@@ -140,7 +146,16 @@ namespace DevExpress.XtraEditors.Repository
             get { return valueMember; }
             set { Set(ref valueMember, value ?? ""); }
         }
-        public string GetDisplayText(int rowIndex) { return Convert.ToString(GetField(rowIndex, DisplayMember)); }
+        // The text shown for an edit value: the DisplayMember of the row whose ValueMember equals it.
+        public string GetDisplayText(object editValue)
+        {
+            IList list = ListBindingHelper.GetList(DataSource) as IList;
+            for (int i = 0; list != null && i < list.Count; i++)
+            {
+                if (Equals(GetKeyValue(i), editValue)) return Convert.ToString(GetField(i, DisplayMember));
+            }
+            return NullText ?? "";
+        }
         public object GetKeyValue(int rowIndex) { return GetField(rowIndex, ValueMember); }
         private object GetField(int rowIndex, string member)
         {
