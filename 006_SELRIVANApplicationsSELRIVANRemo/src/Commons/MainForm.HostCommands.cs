@@ -78,11 +78,11 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                     if (RemoteDesktopCommon.SettingDataRow != null &&
                         !RemoteDesktopCommon.SettingDataRow.IsMBCRDCVersionNoNull())
                     {
-                        int os = RemoteDesktopCommon.SettingDataRow.MBCRDCVersionNo;
+                        int versionNo = RemoteDesktopCommon.SettingDataRow.MBCRDCVersionNo;
                         Type type = typeof(RemoteDesktopCommon.MBCRDCVersionEnum);
-                        if (Enum.IsDefined(type, os))
+                        if (Enum.IsDefined(type, versionNo))
                         {
-                            rdcVersion = (RemoteDesktopCommon.MBCRDCVersionEnum)Enum.ToObject(type, os);
+                            rdcVersion = (RemoteDesktopCommon.MBCRDCVersionEnum)Enum.ToObject(type, versionNo);
                         }
                     }
 

@@ -670,73 +670,73 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                 // The value stays NoVersion when there is no settings row or no version number, or
                 // when the stored number is not a member of the enum. The setting form factory
                 // receives that value.
-                RemoteDesktopCommon.MBCRDCVersionEnum cv =
+                RemoteDesktopCommon.MBCRDCVersionEnum rdcVersion =
                     RemoteDesktopCommon.MBCRDCVersionEnum.NoVersion;
                 if (RemoteDesktopCommon.SettingDataRow != null)
                 {
                     if (!RemoteDesktopCommon.SettingDataRow.IsMBCRDCVersionNoNull())
                     {
-                        int me = RemoteDesktopCommon.SettingDataRow.MBCRDCVersionNo;
-                        Type ate = typeof(RemoteDesktopCommon.MBCRDCVersionEnum);
+                        int versionNo = RemoteDesktopCommon.SettingDataRow.MBCRDCVersionNo;
+                        Type versionType = typeof(RemoteDesktopCommon.MBCRDCVersionEnum);
                         // IsDefined keeps an out-of-range stored number from becoming an undefined
                         // enum value.
-                        if (System.Enum.IsDefined(ate, me))
+                        if (System.Enum.IsDefined(versionType, versionNo))
                         {
-                            cv = (RemoteDesktopCommon.MBCRDCVersionEnum)System.Enum.ToObject(ate, me);
+                            rdcVersion = (RemoteDesktopCommon.MBCRDCVersionEnum)System.Enum.ToObject(versionType, versionNo);
                         }
                     }
                 }
 
                 IRemoteDesktopSettingForm form =
-                    RemoteDesktopCommon.GetRemoteDesktopSettingFormInstance(cv);
+                    RemoteDesktopCommon.GetRemoteDesktopSettingFormInstance(rdcVersion);
 
                 Hashtable ht = new Hashtable();
                 ht["DataSet"] = this.dataSetList;
                 if (form.OpenForm(ht))
                 {
-                    var dr = form.ShowDialog();
-                    if (dr == DialogResult.OK)
+                    var result = form.ShowDialog();
+                    if (result == DialogResult.OK)
                     {
                         ht = form.ReturnCodes;
 
                         if (ht.Contains("DataRow"))
                         {
-                            var drdm = (SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)ht["DataRow"];
+                            var row = (SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)ht["DataRow"];
 
                             // Password2 holds the typed text. Only a non-empty value is encrypted
                             // into Password with the current system key, and Password keeps its
                             // previous value otherwise.
-                            if (!drdm.IsPassword2Null() && !String.IsNullOrEmpty(drdm.Password2))
+                            if (!row.IsPassword2Null() && !String.IsNullOrEmpty(row.Password2))
                             {
-                                drdm.Password = this.GetEncPassword(drdm.Password2);
+                                row.Password = this.GetEncPassword(row.Password2);
                             }
 
                             // With no current settings file, the list is saved at once to the
                             // default path and the change flag is cleared. Otherwise the flag
                             // stays set so the change is saved later.
-                            bool p = String.IsNullOrEmpty(RemoteDesktopCommon.CurrentSettingFilePath);
+                            bool noSettingFile = String.IsNullOrEmpty(RemoteDesktopCommon.CurrentSettingFilePath);
 
                             this.ChangeSettings = true;
-                            if (p)
+                            if (noSettingFile)
                             {
-                                string nn = RemoteDesktopCommon.GetSettingFilePath();
-                                RemoteDesktopCommon.SaveSetting(nn);
+                                string path = RemoteDesktopCommon.GetSettingFilePath();
+                                RemoteDesktopCommon.SaveSetting(path);
 
                                 this.ChangeSettings = false;
                             }
                         }
                     }
-                    else if (dr == DialogResult.Yes)
+                    else if (result == DialogResult.Yes)
                     {
                         ht = form.ReturnCodes;
 
                         if (ht.Contains("DataRow"))
                         {
-                            var dr2 = (DataRow)ht["DataRow"];
+                            var row = (DataRow)ht["DataRow"];
 
                             this.barDelete.Enabled = false;
 
-                            this.ShowRowForm(dr2);
+                            this.ShowRowForm(row);
                         }
                     }
                 }
