@@ -157,7 +157,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
             row.ScreenSizeType = Convert.ToInt32(RemoteDesktopCommon.ScreenSizeEnum.FullScreen);
             row.IsSmartSizing = true;
             row.Color = Screen.PrimaryScreen.BitsPerPixel;
-            row.ObjectTypeIndex = 2;
+            row.ObjectTypeIndex = (int)RemoteDesktopCommon.ObjectTypeEnum.PCDisconnected;
 
             row.AlertCount1 = settings.DefaultAlertCount1;
 

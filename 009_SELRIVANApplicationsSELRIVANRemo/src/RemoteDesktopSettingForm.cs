@@ -169,7 +169,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
             row.RedirectClipboard = true;
             row.AudioRedirectionMode = 0;
             row.AlertCount1 = settings.DefaultAlertCount1;
-            row.ObjectTypeIndex = 2;
+            row.ObjectTypeIndex = (int)PelveNor.Common.RemoteDesktopCommon.ObjectTypeEnum.PCDisconnected;
 
             row.IsConnected = false;
 

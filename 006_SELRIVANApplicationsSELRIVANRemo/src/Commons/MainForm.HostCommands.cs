@@ -88,10 +88,10 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
 
                     // フォーム取得
                     IRemoteDesktopSettingForm form = null;
-                    // Object types 0 and 1 are the folder and root entries that ShowRowForm
-                    // refuses to open. They get the folder settings form instead of a connection
-                    // form.
-                    if (row.ObjectTypeIndex.Equals(0) || row.ObjectTypeIndex.Equals(1))
+                    // Folders, closed or open, are the entries that ShowRowForm refuses to open.
+                    // They get the folder settings form instead of a connection form.
+                    if (row.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.Folder)
+                            || row.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.FolderOpened))
                     {
                         form = (IRemoteDesktopSettingForm)SELRIVANCommon.CreateInstance("RemoteDesktopFolderSettingForm");
                     }
@@ -400,7 +400,8 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                 addRow.RowID = Guid.NewGuid();
                 if (parentRow != null && !parentRow.IsObjectTypeIndexNull())
                 {
-                    if (parentRow.ObjectTypeIndex.Equals(0) || parentRow.ObjectTypeIndex.Equals(1))
+                    if (parentRow.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.Folder)
+                            || parentRow.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.FolderOpened))
                     {
                         addRow.ParentRowID = parentRow.RowID;
                     }
@@ -408,7 +409,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                 // The fixed name is not checked for duplicates, and the new folder is not saved to
                 // a file here.
                 addRow.Name = "new folder";
-                addRow.ObjectTypeIndex = 0;
+                addRow.ObjectTypeIndex = (int)RemoteDesktopCommon.ObjectTypeEnum.Folder;
                 addRow.SetIsConnectedNull();
 
                 this.dataSetList.RemoteDesktopTable.Rows.Add(addRow);
@@ -678,9 +679,9 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                     if (!drow.IsObjectTypeIndexNull())
                     {
                         // ディレクトリまたはルートは許可しない
-                        if (!drow.ObjectTypeIndex.Equals(0))
+                        if (!drow.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.Folder))
                         {
-                            if (!drow.ObjectTypeIndex.Equals(1))
+                            if (!drow.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.FolderOpened))
                             {
                                 if (!SELRIVANCommon.IsSuspendingObject(this, CacheForms))
                                 {

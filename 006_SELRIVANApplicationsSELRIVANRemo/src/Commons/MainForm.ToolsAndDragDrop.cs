@@ -112,13 +112,13 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons {
                                     SaveRemoteDesktopSettings();
                                     e.Effect = DragDropEffects.None;
                                 } else {
-                                    if ((((insertRemoteDesktopTableRow != null) && !insertRemoteDesktopTableRow.IsObjectTypeIndexNull()) && !(insertRemoteDesktopTableRow.ObjectTypeIndex.Equals(0) || insertRemoteDesktopTableRow.ObjectTypeIndex.Equals(1)))) {
+                                    if ((((insertRemoteDesktopTableRow != null) && !insertRemoteDesktopTableRow.IsObjectTypeIndexNull()) && !(insertRemoteDesktopTableRow.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.Folder) || insertRemoteDesktopTableRow.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.FolderOpened)))) {
                                         e.Effect = DragDropEffects.None;
                                     }
                                 }
                             } else {
                                 if (((insertRemoteDesktopTableRow != null) && !insertRemoteDesktopTableRow.IsObjectTypeIndexNull())) {
-                                    if ((!(insertRemoteDesktopTableRow.ObjectTypeIndex.Equals(0) || insertRemoteDesktopTableRow.ObjectTypeIndex.Equals(1)))) { e.Effect = DragDropEffects.None; };
+                                    if ((!(insertRemoteDesktopTableRow.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.Folder) || insertRemoteDesktopTableRow.ObjectTypeIndex.Equals((int)RemoteDesktopCommon.ObjectTypeEnum.FolderOpened)))) { e.Effect = DragDropEffects.None; };
                                 }
                             }
                         }
