@@ -331,7 +331,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
         /// </summary>
         public string GetSystemPassword()
         {
-            string p = RemoteDesktopCommon.PASSWORD_KEY;
+            string key = RemoteDesktopCommon.PASSWORD_KEY;
             if (RemoteDesktopCommon.SettingDataRow != null)
             {
                 if (!RemoteDesktopCommon.SettingDataRow.IsSettingFilePasswordNull())
@@ -340,44 +340,38 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                     {
                         // The argument order is (key, data), as in GetEncPassword and
                         // GetDecPassword below.
-                        p = SELRIVANCommon.GetAESDecryptedString(p, RemoteDesktopCommon.SettingDataRow.SettingFilePassword);
+                        key = SELRIVANCommon.GetAESDecryptedString(key, RemoteDesktopCommon.SettingDataRow.SettingFilePassword);
                     }
                     catch
                     {
                     }
                 }
             }
-            return p;
+            return key;
         }
 
         public byte[] GetEncPassword(string password)
         {
             // Each call reads the current settings row, so the key follows whatever SettingDataRow
             // holds at that moment.
-            string p = GetSystemPassword();
-            return this.GetEncPassword(password, p);
+            return this.GetEncPassword(password, GetSystemPassword());
         }
 
         public byte[] GetEncPassword(string password, string key)
         {
             // The key comes first and the plaintext second. GetDecPassword must be given the same
             // key to get the text back.
-            byte[] b = SELRIVANCommon.GetAESEncryptedString(key, password);
-
-            return b;
+            return SELRIVANCommon.GetAESEncryptedString(key, password);
         }
 
         public string GetDecPassword(byte[] encPassword)
         {
-            string p = GetSystemPassword();
-            return this.GetDecPassword(encPassword, p);
+            return this.GetDecPassword(encPassword, GetSystemPassword());
         }
 
         public string GetDecPassword(byte[] encPassword, string key)
         {
-            string password = SELRIVANCommon.GetAESDecryptedString(key, encPassword);
-
-            return password;
+            return SELRIVANCommon.GetAESDecryptedString(key, encPassword);
         }
 
         #region SELRIVANMainFormBase_Load
