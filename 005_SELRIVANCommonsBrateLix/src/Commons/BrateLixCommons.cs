@@ -214,16 +214,14 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                 // Headers and body are split at the first blank line. Input with no "\r\n\r\n"
                 // makes IndexOf return -1, Substring throws, and the catch below logs and
                 // rethrows.
-                var __MimeIndex =
+                var mimeHeader =
                     mimeData.Substring(0, mimeData.IndexOf(SPLITCHAR));
-                var __MimeBody =
+                var mimeBody =
                     mimeData.Substring(mimeData.IndexOf(SPLITCHAR),
                                        mimeData.Length - mimeData.IndexOf(SPLITCHAR));
-                string index = __MimeIndex;
-                var values = index.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-                var contextType = SELRIVANProtocolCommon.GetHeaderFieldValue(values, "Content-Type", true);
+                var values = mimeHeader.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-                _MimeHeaders = __MimeIndex;
+                _MimeHeaders = mimeHeader;
 
                 var disposition = SELRIVANProtocolCommon.GetHeaderFieldValue(values, "Content-Disposition", true);
                 if (!String.IsNullOrEmpty(disposition)) {
@@ -232,7 +230,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                     var readingBuffer = new ArrayList();
                     foreach (string dispositionInfomation in dispositionInfomations) {
                         String info = dispositionInfomation.Trim("\r\n \t".ToCharArray());
-                        int index_2;
+                        int position;
                         if (info.StartsWith("filename", StringComparison.CurrentCultureIgnoreCase)) {
                             var rfc2231Regex = new Regex(@"^filename\*\d+\*=");
                             // A value holding "=?" and "?=" is read as a MIME encoded word and
@@ -245,7 +243,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                             }
                             else if (rfc2231Regex.IsMatch(info)) {
                                 var filename = info;
-                                var bt = new MemoryStream();
+                                var decodedBytes = new MemoryStream();
                                 // Only the first segment, filename*0*=charset'lang'value, names
                                 // the charset. That charset is kept in enscode and applies to
                                 // every later segment.
@@ -264,26 +262,26 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                                 while (filename.Length > 0) {
                                     if (filename.StartsWith("%")) {
                                         try {
-                                            for (index_2 = 1; filename.Length > index_2 && filename.Substring(index_2, 1) == "%";) index_2++;
-                                            var tmpString = filename.Substring(index_2, 2);
-                                            bt.WriteByte(Convert.ToByte(tmpString, 16));
-                                            filename = filename.Substring(index_2 + 2);
+                                            for (position = 1; filename.Length > position && filename.Substring(position, 1) == "%";) position++;
+                                            var tmpString = filename.Substring(position, 2);
+                                            decodedBytes.WriteByte(Convert.ToByte(tmpString, 16));
+                                            filename = filename.Substring(position + 2);
                                         }
                                         catch {
-                                            bt.WriteByte(Convert.ToByte(filename[0]));
+                                            decodedBytes.WriteByte(Convert.ToByte(filename[0]));
                                             if (filename.Length > 0) {
                                                 filename = filename.Substring(1);
                                             }
                                         }
                                     }
-                                    index_2 = 0;
-                                    while (filename.Length > index_2 && filename[index_2] != '=' && filename[index_2] != '%') {
-                                        bt.WriteByte(Convert.ToByte(filename[index_2]));
-                                        index_2++;
+                                    position = 0;
+                                    while (filename.Length > position && filename[position] != '=' && filename[position] != '%') {
+                                        decodedBytes.WriteByte(Convert.ToByte(filename[position]));
+                                        position++;
                                     }
-                                    filename = filename.Substring(index_2);
+                                    filename = filename.Substring(position);
                                 }
-                                readingBuffer.Add(bt);
+                                readingBuffer.Add(decodedBytes);
                             }
                             else {
                                 var filename = info.Substring(info.IndexOf("=", System.StringComparison.CurrentCultureIgnoreCase));
@@ -297,9 +295,9 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                     // string parts are appended as they are, in header order.
                     var workStr = new StringBuilder();
                     for (int i = 0; i < readingBuffer.Count; i++) {
-                        var ws = readingBuffer[i];
-                        if (ws is System.IO.MemoryStream) {
-                            var stream = (System.IO.MemoryStream)ws;
+                        var part = readingBuffer[i];
+                        if (part is System.IO.MemoryStream) {
+                            var stream = (System.IO.MemoryStream)part;
                             while (readingBuffer.Count > (i + 1) && readingBuffer[i + 1] is System.IO.MemoryStream) {
                                 i++;
                                 var tempStream = (System.IO.MemoryStream)readingBuffer[i];
@@ -317,8 +315,8 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                             }
                             workStr.Append(encoding.GetString(stream.ToArray()));
                         }
-                        else if (ws is String) {
-                            workStr.Append((string)ws);
+                        else if (part is String) {
+                            workStr.Append((string)part);
                         }
                     }
                     FileName = workStr.ToString();
@@ -338,20 +336,19 @@ namespace SELRIVAN.Commons.BrateLix.Commons {
                 // CRLF breaks.
                 if (base64) {
                     var builder = new StringBuilder();
-                    var mimeDatas = __MimeBody.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-                    foreach (string mimeData_2 in mimeDatas) {
-                        builder.Append(mimeData_2.Trim());
+                    var mimeDatas = mimeBody.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                    foreach (string line in mimeDatas) {
+                        builder.Append(line.Trim());
                     }
-                    string mimeData_3 = builder.ToString();
+                    string base64Text = builder.ToString();
 
-                    Byte[] tmpAttachmentData = Convert.FromBase64String(mimeData_3);
-                    Data = tmpAttachmentData;
+                    Data = Convert.FromBase64String(base64Text);
                 }
                 else if (quotedPrintable) {
-                    Data = SELRIVANProtocolCommon.GetByteFromQuotedPrintedText(__MimeBody);
+                    Data = SELRIVANProtocolCommon.GetByteFromQuotedPrintedText(mimeBody);
                 }
                 else {
-                    var tmpMime = SELRIVANProtocolCommon.ConvertEncodedText(__MimeBody);
+                    var tmpMime = SELRIVANProtocolCommon.ConvertEncodedText(mimeBody);
                     Data = Encoding.Default.GetBytes(tmpMime);
                 }
                 // True only when Data was set; the failure paths above throw and never return
