@@ -132,11 +132,11 @@ namespace SELRIVAN.Commons.BrateLix.Commons
             set { _BodyType = value; }
         }
 
-        private String _LBody2;
+        private String _Body2;
         public String Body2
         {
-            get { return _LBody2; }
-            set { _LBody2 = value; }
+            get { return _Body2; }
+            set { _Body2 = value; }
         }
 
         private string _RowData;
@@ -262,7 +262,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons
 
 
                 //使用可能の日付フォーマットを抽出し列挙
-                string[] _cs_x_formats = new string[]
+                string[] dateFormats = new string[]
                                             {
                                                 "r", //header format
                                                 "ddd, dd MMM yyyy HH':'mm':'ss",
@@ -284,7 +284,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons
                 try
                 {
                     //RFC 2822形式のままに変換可能か確認する。（ここで変換できるのが理想的）
-                    this.SentDate = DateTime.ParseExact(dateString, _cs_x_formats, System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.AllowWhiteSpaces);
+                    this.SentDate = DateTime.ParseExact(dateString, dateFormats, System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.AllowWhiteSpaces);
                 }
                 catch
                 {
@@ -306,7 +306,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons
                             // text inside a longer zone name; table order decides which key wins.
                             dateString = dateString.Replace(key, value);
                         }
-                        this.SentDate = DateTime.ParseExact(dateString, _cs_x_formats, System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.AllowWhiteSpaces);
+                        this.SentDate = DateTime.ParseExact(dateString, dateFormats, System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.AllowWhiteSpaces);
                     }
                     catch
                     {
@@ -326,7 +326,7 @@ namespace SELRIVAN.Commons.BrateLix.Commons
                                 string value = (string)entry.Value;
                                 dateString2 = dateString2.Replace(key, "");
                             }
-                            this.SentDate = DateTime.ParseExact(dateString2, _cs_x_formats, System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.AllowWhiteSpaces);
+                            this.SentDate = DateTime.ParseExact(dateString2, dateFormats, System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.AllowWhiteSpaces);
                         }
                         catch
                         {
@@ -424,12 +424,12 @@ namespace SELRIVAN.Commons.BrateLix.Commons
                     String plainBody = null, htmlBody = null, richTextBody = null;
 
                     //境界文字列で分割
-                    String[] bod = bodyText.Split(new String[] { "--" + boundary }, StringSplitOptions.RemoveEmptyEntries);
+                    String[] parts = bodyText.Split(new String[] { "--" + boundary }, StringSplitOptions.RemoveEmptyEntries);
 
-                    for (int i = 0; i < bod.Length; i++)
+                    for (int i = 0; i < parts.Length; i++)
                     {
                         MBCMIMEObject obj = new MBCMIMEObject();
-                        if (obj.SetRowData(bod[i]))
+                        if (obj.SetRowData(parts[i]))
                         {
                             this._MIMEObjects.Add(obj);
 
