@@ -216,8 +216,7 @@ namespace SELRIVAN.Commons.ElreVel.Commons {
 		/// path, whatever the registry holds.
 		/// </summary>
 		public bool IsSELRIVANAdminRegistory() {
-			bool e = false;
-			return(e);
+			return false;
 		} // end of IsSELRIVANAdminRegistory method
 	} // SELRIVANAppDef Class
 } // end of namespace
