@@ -123,7 +123,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.List
 		/// </summary>
 		public void SetReadOnly(bool readOnly)
 		{			
-			#region [ADDED 7297712]
+			#region [LOCK OR RESTORE EDITABLE SETTINGS]
 			_IsReadOnly = readOnly;
 
 			SELRIVANTreeListPreviousValue previousValue;
