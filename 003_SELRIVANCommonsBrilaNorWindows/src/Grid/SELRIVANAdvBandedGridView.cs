@@ -117,9 +117,9 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
           if (!clm.AllowDBNull) {
             if ((row[clm] == DBNull.Value)) {
               String clmCaption = string.Empty;
-              GridColumn view = this.Columns.ColumnByFieldName(clm.ColumnName);
-              if (view != null) {
-                clmCaption = view.Caption;
+              GridColumn gridColumn = this.Columns.ColumnByFieldName(clm.ColumnName);
+              if (gridColumn != null) {
+                clmCaption = gridColumn.Caption;
               } else if (!string.IsNullOrEmpty(clm.Caption)) {
                 clmCaption = clm.Caption;
               } else {
@@ -247,30 +247,30 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
         }
         int[] selectedRows = this.GetSelectedRows();
         for (int i = 0; i < selectedRows.Length; i++) {
-          int rowHan = selectedRows[i];
+          int rowNumber = selectedRows[i];
           // Cycles the source lines: with 2 lines, selected rows 0,1,2 take lines 0,1,0.
-          int column = (i + 1) % list.Length;
-          if (column == 0) { column = list.Length; }
-          column--;
-          string text = list[column];
+          int cRow = (i + 1) % list.Length;
+          if (cRow == 0) { cRow = list.Length; }
+          cRow--;
+          string text = list[cRow];
           GridCell[] cells = this.GetSelectedCells();
           string[] gridColumns = SELRIVANControlCommon.SplitForCSV(text, '\t');
           // Resumes at the first cell not yet used. When the row handle changes, the position is
           // saved and the loop moves to the next selected row.
-          for (int bb = _PastePreviousCellNo; bb < cells.Length; bb++) {
-            GridCell cell = cells[bb];
+          for (int j = _PastePreviousCellNo; j < cells.Length; j++) {
+            GridCell cell = cells[j];
             if (_PastePreviousCellRowNo != -1 && _PastePreviousCellRowNo != cell.RowHandle) {
-              _PastePreviousCellNo = bb;
+              _PastePreviousCellNo = j;
               _PastePreviousCellRowNo = cell.RowHandle;
               break;
             }
             // Cycles the values in the same way: with 3 values, cells 0..4 take values 0,1,2,0,1,
             // counted from the start of the whole cell array.
-            int colcount = (bb + 1) % gridColumns.Length;
-            if (colcount == 0) { colcount = gridColumns.Length; }
-            colcount--;
-            string tempText = gridColumns[colcount];
-            SetRowCellValue(rowHan, cell.Column, tempText);
+            int cCol = (j + 1) % gridColumns.Length;
+            if (cCol == 0) { cCol = gridColumns.Length; }
+            cCol--;
+            string tempText = gridColumns[cCol];
+            SetRowCellValue(rowNumber, cell.Column, tempText);
             _PastePreviousCellRowNo = cell.RowHandle;
           }
           
@@ -298,8 +298,8 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
           if (source.DataSource != null && source.DataSource is DataSet) {
             DataSet ds = (DataSet)source.DataSource;
             if (!string.IsNullOrEmpty(source.DataMember) && ds.Tables.Contains(source.DataMember)) {
-              DataTable dv = ds.Tables[source.DataMember];
-              foreach (DataColumn clm in dv.PrimaryKey) {
+              DataTable table = ds.Tables[source.DataMember];
+              foreach (DataColumn clm in table.PrimaryKey) {
                 primaryKeyList.Add(clm.ColumnName);
               }
             }
@@ -310,11 +310,11 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
           foreach (string text in list) {
             if (!string.IsNullOrEmpty(text)) {
               if (!firstTime || (firstTime && !param.IsIncludeTitleLine)) {
-                string[] _gridColumns = SELRIVANControlCommon.SplitForCSV(text, '\t'.ToString(), false,true);
-                int rowHan = this.FocusedRowHandle;
+                string[] columns = SELRIVANControlCommon.SplitForCSV(text, '\t'.ToString(), false,true);
+                int rowHandle = this.FocusedRowHandle;
                 // The first line reuses the focused row only when it is the new-item row (negative
                 // handle). Every other line adds a row.
-                if (rowHan>=0 || !firstTime) {
+                if (rowHandle>=0 || !firstTime) {
                   this.AddNewRow();
                 }
                 DataRow focused = this.GetFocusedDataRow();
@@ -328,15 +328,15 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
 
                       // Pastes only as many values as there are both source values and visible
                       // columns.
-                      int columnnumber = _gridColumns.Length < this.VisibleColumns.Count ? _gridColumns.Length : this.VisibleColumns.Count;
+                      int columnnumber = columns.Length < this.VisibleColumns.Count ? columns.Length : this.VisibleColumns.Count;
                       //value will be pasted from gridcolumn 0
                       int skipoff = 0;
                       for (int i = 0; i < columnnumber; i++) {
-                        GridColumn view = null;
+                        GridColumn gridColumn = null;
                         if (this.VisibleColumns.Count > i + skipoff) {
-                          view = this.VisibleColumns[i + skipoff];
-                          if (view != null) {
-                            string fldName = view.FieldName;
+                          gridColumn = this.VisibleColumns[i + skipoff];
+                          if (gridColumn != null) {
+                            string fldName = gridColumn.FieldName;
                             bool doPaste = true;
                             // SetNewNumber keeps key values out so the new row's own key is kept.
                             // AvoidPrimaryKeyField shifts the remaining values one column right
@@ -349,8 +349,8 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
                                     fldName = null;
                                     skipoff = skipoff + 1;
                                     if (this.VisibleColumns.Count > i + skipoff) {
-                                        view = this.VisibleColumns[i + skipoff];
-                                        fldName = view.FieldName;
+                                        gridColumn = this.VisibleColumns[i + skipoff];
+                                        fldName = gridColumn.FieldName;
                                         doPaste = true;
                                     }
                                 }
@@ -361,7 +361,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
                                 if (doPaste) {
                                   // A value that fails to convert or assign is skipped and the
                                   // rest of the row still pastes.
-                                  this.AssignValue(param, focused, view, _gridColumns[i]);
+                                  this.AssignValue(param, focused, gridColumn, columns[i]);
                                 }
                               } catch {
 
@@ -382,7 +382,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
                             }
                             try {
                               if (doPaste) {
-                                this.AssignValue(param, focused, clm, _gridColumns[c]);
+                                this.AssignValue(param, focused, clm, columns[c]);
                               }
                             } catch { }
                           }
@@ -414,12 +414,12 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
       Type fieldType = row.Table.Columns[fieldName].DataType;
       if (param.DBValueFromDisplay && rep != null) {
         if (rep is RepositoryItemGridLookUpEdit) {
-          RepositoryItemGridLookUpEdit lane = (RepositoryItemGridLookUpEdit)rep;
-          for(int i = 0; i < lane.View.RowCount; i++) {
-            object val=lane.GetKeyValue(i);
-            string dis=lane.GetDisplayText(val);
-            if (dis == text) {
-              row[fieldName] = ConvertType(fieldType, val);
+          RepositoryItemGridLookUpEdit lookup = (RepositoryItemGridLookUpEdit)rep;
+          for(int i = 0; i < lookup.View.RowCount; i++) {
+            object keyValue=lookup.GetKeyValue(i);
+            string displayText=lookup.GetDisplayText(keyValue);
+            if (displayText == text) {
+              row[fieldName] = ConvertType(fieldType, keyValue);
             }
           }
           return;
@@ -441,11 +441,11 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
       object ret = null;
       if (value is string && fieldType == typeof(decimal)) {
         string text = value.ToString();
-        decimal d = new decimal(0);
-        System.Globalization.NumberStyles st = System.Globalization.NumberStyles.Any;
-        System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.CurrentCulture;
-        if (decimal.TryParse(text, st, ci, out d)) {
-          ret = d;
+        decimal decimalResult = new decimal(0);
+        System.Globalization.NumberStyles numberStyles = System.Globalization.NumberStyles.Any;
+        System.Globalization.CultureInfo cultureInfo = System.Globalization.CultureInfo.CurrentCulture;
+        if (decimal.TryParse(text, numberStyles, cultureInfo, out decimalResult)) {
+          ret = decimalResult;
         } else {
           ret = decimal.Parse(text);
         }
