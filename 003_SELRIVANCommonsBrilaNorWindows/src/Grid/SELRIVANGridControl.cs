@@ -99,14 +99,12 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
                 if (bView is SELRIVANGridView)
                 {
                     SELRIVANGridView gView = (SELRIVANGridView)bView;
-                    string copyString = gView.GetSelectedValues(param);
-                    this.ClipboardData = copyString;
+                    this.ClipboardData = gView.GetSelectedValues(param);
                 }
                 else if (bView is SELRIVANAdvBandedGridView)
                 {
                     SELRIVANAdvBandedGridView gView = (SELRIVANAdvBandedGridView)bView;
-                    string copyString = gView.GetSelectedValues(param);
-                    this.ClipboardData = copyString;
+                    this.ClipboardData = gView.GetSelectedValues(param);
                 }
             }
         }
