@@ -265,8 +265,8 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid {
               break;
             }
             // Cycles the values in the same way: with 3 values, cells 0..4 take values 0,1,2,0,1,
-            // counted from the start of the whole cell array.
-            int cCol = (j + 1) % gridColumns.Length;
+            // counted from where this row's pass started.
+            int cCol = (j - _PastePreviousCellNo + 1) % gridColumns.Length;
             if (cCol == 0) { cCol = gridColumns.Length; }
             cCol--;
             string tempText = gridColumns[cCol];
