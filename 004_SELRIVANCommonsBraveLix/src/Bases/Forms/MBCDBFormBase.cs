@@ -991,7 +991,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
       foreach (MBCDBControlBase mBCDBControlBase
         in selrivanDBControlBaseArray)
       {
-        if (!((object)mBCDBControlBase).Equals(mainControl))
+        if (!mBCDBControlBase.Equals(mainControl))
         {
           // Stops opening later panels after the first failure. The result reports that failure.
           if (ret)
@@ -1106,7 +1106,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
           ArrayList list = this.GetMBCDBCOntrolBaseArray();
           foreach (MBCDBControlBase selrivanDBControlBase in list)
           {
-            if (!(((object)selrivanDBControlBase).Equals(sender)))
+            if (!(selrivanDBControlBase.Equals(sender)))
             {
               SELRIVANFormControlSet mainFormControlSet =
                 selrivanDBControlBase.GetMainFormControlSet();
