@@ -203,7 +203,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
         /// </summary>
         public virtual bool OpenForm(SELRIVAN.Commons.BraveLix.Commons.SELRIVANFormControlParams formParams)
         {
-            bool global = false;
+            bool ret = false;
 
             string actionName = "OpenForm";
 
@@ -235,12 +235,12 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
 
                 // Opening stops at the first top-level control that fails; later controls are
                 // skipped and the result stays false.
-                global = true;
+                ret = true;
                 foreach (Control ctl in this.Controls)
                 {
-                    if (global)
+                    if (ret)
                     {
-                        global = OpenFormForControl(ctl, formParams);
+                        ret = OpenFormForControl(ctl, formParams);
                     }
                 }
 
@@ -276,10 +276,10 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
                         this.Close();
                     }
                 }
-                else if (form == null && MainMenuForm == "MainMenuForm") { global = true; }
+                else if (form == null && MainMenuForm == "MainMenuForm") { ret = true; }
 
                 //設定データの読込
-                if (global)
+                if (ret)
                 {
                     this.LoadSettingDataAsync();
                 }
@@ -293,7 +293,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
 
             SELRIVANCommon.LogWriteStopProcess(this, actionName);
 
-            return global;
+            return ret;
         }
 
         protected virtual string GetTitleFormat()
@@ -309,9 +309,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
 
         public virtual void SetTitle(string format)
         {
-            string val = format;
-            val = String.Format(format);
-            this.Text = val;
+            this.Text = String.Format(format);
         }
 
         protected virtual void MainFormBase_Disposed(object sender, EventArgs e)
@@ -408,7 +406,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
         /// </summary>
         public virtual bool CloseAllForms()
         {
-            bool global = false;
+            bool ret = false;
 
             try
             {
@@ -432,11 +430,11 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
 
                 if (!cancancel)
                 {
-                    global = false;
+                    ret = false;
                 }
                 else
                 {
-                    global = CloseAllFormsForce();
+                    ret = CloseAllFormsForce();
                 }
 
             }
@@ -445,7 +443,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
                 ErrorMessageBox(this, ex);
             }
 
-            return global;
+            return ret;
         }
 
         /// <summary>
@@ -455,7 +453,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
         /// </summary>
         public virtual bool CloseAllFormsForce()
         {
-            bool global = false;
+            bool ret = false;
             try
             {
                 foreach (Form childform in this.MdiChildren)
@@ -479,14 +477,14 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
                     }
                 }
 
-                global = true;
+                ret = true;
             }
             catch (Exception ex)
             {
                 ErrorMessageBox(this, ex);
             }
 
-            return global;
+            return ret;
         }
 
         /// <summary>
@@ -496,7 +494,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
         /// </summary>
         protected bool OpenFormForControl(Control control, SELRIVANFormControlParams formParams)
         {
-            bool global = true;
+            bool ret = true;
 
             if (control is MBCDBControlBase)
             {
@@ -504,19 +502,19 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
                 // Handlers are added on each call, so calling OpenForm twice attaches OnAction to
                 // the same control twice.
                 dbControl.OnAction += new SELRIVANFormControlActionEventHandler(dbControl_OnAction);
-                global = dbControl.OpenControl(formParams);
+                ret = dbControl.OpenControl(formParams);
             }
-            if (global)
+            if (ret)
             {
                 foreach (Control ctl in control.Controls)
                 {
-                    if (global)
+                    if (ret)
                     {
-                        global = OpenFormForControl(ctl, formParams);
+                        ret = OpenFormForControl(ctl, formParams);
                     }
                 }
             }
-            return global;
+            return ret;
         }
 
         void dbControl_OnAction(object sender, SELRIVANFormControlActionEventArgs e)
@@ -659,9 +657,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
         /// </summary>
         public IMBCSettingRule GetSettingRule()
         {
-            IMBCSettingRule global =
-                (IMBCSettingRule)SELRIVANCommon.CreateInstance("IMBCSettingRule", false);
-            return global;
+            return (IMBCSettingRule)SELRIVANCommon.CreateInstance("IMBCSettingRule", false);
         }
 
         public void SetSettingValue(string name, string value)
@@ -700,7 +696,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
 
         public string GetSettingValue(string name)
         {
-            string global = null;
+            string ret = null;
 
             try
             {
@@ -713,7 +709,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
                 // logged.
                 if (row != null && !row.IsValueNull())
                 {
-                    global = row.Value;
+                    ret = row.Value;
                 }
                 else
                 {
@@ -725,7 +721,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
                 SELRIVANCommon.LogWriter.UnIndent();
             }
 
-            return global;
+            return ret;
         }
 
         /// <summary>
@@ -934,7 +930,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
 
         protected virtual System.Data.IDbConnection GetSettingDBConnection(SELRIVAN.Commons.ElreVel.Interfaces.IMBCLocalBusinessRule rule)
         {
-            System.Data.IDbConnection global = null;
+            System.Data.IDbConnection ret = null;
 
             ElreVel.Interfaces.IMBCDBCommon dbCommon = (ElreVel.Interfaces.IMBCDBCommon)SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.CreateInstance("MBCDBCommon", false);
             // When no "MBCDBCommon" instance is configured, the built-in MBCDBCommon is used, so
@@ -942,19 +938,19 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
             if (dbCommon == null) { dbCommon = new ElreVel.Commons.MBCDBCommon(); }
             if (dbCommon != null)
             {
-                global = dbCommon.GetDbConnection(this, rule);
+                ret = dbCommon.GetDbConnection(this, rule);
             }
             else
             {
                 SELRIVANCommon.LogWriteMessage(this, TraceEventType.Warning, string.Format("Cannot create Setting DBConnection: {0}", rule));
             }
 
-            return global;
+            return ret;
         }
 
         protected virtual System.Data.IDbTransaction GetSettingDBTransaction(SELRIVAN.Commons.ElreVel.Interfaces.IMBCLocalBusinessRule rule, System.Data.IDbConnection connection)
         {
-            System.Data.IDbTransaction global = null;
+            System.Data.IDbTransaction ret = null;
 
             ElreVel.Interfaces.IMBCDBCommon dbCommon = (ElreVel.Interfaces.IMBCDBCommon)SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.CreateInstance("MBCDBCommon", false);
             // Same fallback as for the connection, so a transaction is always requested from some
@@ -962,14 +958,14 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
             if (dbCommon == null) { dbCommon = new ElreVel.Commons.MBCDBCommon(); }
             if (dbCommon != null)
             {
-                global = dbCommon.GetDbTransaction(this, rule, connection);
+                ret = dbCommon.GetDbTransaction(this, rule, connection);
             }
             else
             {
                 SELRIVANCommon.LogWriteMessage(this, TraceEventType.Warning, string.Format("Cannot create Setting DBTransaction: {0}", rule));
             }
 
-            return global;
+            return ret;
         }
 
         /// <summary>
@@ -978,9 +974,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
         /// </summary>
         public virtual string GetUserCode()
         {
-            string global = null;
-
-            return global;
+            return null;
         }
 
         #region Virtuals
