@@ -97,12 +97,10 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
 				// written.
 				try
 				{
-					string LanguageCode = "en";
-					LanguageCode = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName;
 					// The static is shared by every instance and is overwritten by each control
 					// that loads, so it holds the UI language of the thread that loaded a control
 					// last.
-					_LanguageCode = LanguageCode;
+					_LanguageCode = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName;
 
 					// Pending window messages are pumped here, before the setup hooks run, so
 					// events from other controls can be handled in the middle of this load.
