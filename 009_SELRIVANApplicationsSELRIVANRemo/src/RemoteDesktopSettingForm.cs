@@ -52,7 +52,6 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                 this.InitForVersion();
                 if (codes.Contains("DataSet"))
                 {
-                    var codetables = new ArrayList();
                     var dataset = (PelveNor.RemoteDesktop.SELRIVANRemoteDesktopDataSet)codes["DataSet"];
                     this.dataSetSelected = dataset;
                     this.bindingSourceSelected.DataSource = dataset;
@@ -112,8 +111,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
         /// </summary>
         private void InitForVersion()
         {
-            System.Windows.Forms.Control control = this;
-            var helper = new MBCRDPHelper(control);
+            var helper = new MBCRDPHelper(this);
             var isSupported = helper.IsSupportedEnableCredSspSupport;
             if (!isSupported)
             {
@@ -242,7 +240,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
             var maxwidth = size.Width;
             var maxheight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
             var list = setting.ScreenSizeList;
-            var t = new System.Collections.Hashtable();
+            var screenSizes = new System.Collections.Hashtable();
 
             // Keys run 1..n with no gaps so they match the slider's Minimum of 1 and Maximum of
             // Count. Example: on a 1920x1080 screen, "800x600", "2560x1440", "1280x1024" give
@@ -264,7 +262,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
 
                         if (int.TryParse(strwidth, out width) && int.TryParse(strheight, out height) && width <= maxwidth && height <= maxheight)
                         {
-                            t.Add(count, item);
+                            screenSizes.Add(count, item);
                             count++;
                         }
                     }
@@ -275,8 +273,8 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
             }
 
             this.trackScreenSize.Properties.Minimum = 1;
-            this.trackScreenSize.Properties.Maximum = t.Count;
-            this._ScreenSizeList = t;
+            this.trackScreenSize.Properties.Maximum = screenSizes.Count;
+            this._ScreenSizeList = screenSizes;
             SELRIVAN.Commons.ElreVel.Datasets.SELRIVANSettingListDataSet.SettingTableDataTable table;
             SELRIVAN.Commons.ElreVel.Datasets.SELRIVANSettingListDataSet.SettingTableRow row;
             table = this.dataSetColor.SettingTable;
@@ -450,43 +448,43 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                     var row = (DataRowView)this.bindingSourceSelected.Current;
                     if (row != null)
                     {
-                        var table = (PelveNor.RemoteDesktop.SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)row.Row;
+                        var remoteDesktopRow = (PelveNor.RemoteDesktop.SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)row.Row;
                         // A blank password field after opening means keep the stored one. Null and
                         // empty are treated alike.
                         if (!string.IsNullOrEmpty(this._PreviousPassword))
                         {
-                            if ((table.IsPassword2Null() == true) ||
-                                (table.IsPassword2Null() != true && string.IsNullOrEmpty(table.Password2)))
+                            if ((remoteDesktopRow.IsPassword2Null() == true) ||
+                                (remoteDesktopRow.IsPassword2Null() != true && string.IsNullOrEmpty(remoteDesktopRow.Password2)))
                             {
-                                table.Password2 = this._PreviousPassword;
+                                remoteDesktopRow.Password2 = this._PreviousPassword;
                             }
                         }
                         // The caller receives the row under "DataRow". Any earlier return codes
                         // are replaced.
                         var codes = new Hashtable();
-                        codes["DataRow"] = table;
+                        codes["DataRow"] = remoteDesktopRow;
                         this._ReturnCodes = codes;
                         // These are the values SetDefaultValue restores for the next new entry.
                         // Null columns leave the stored setting as it was.
-                        if (!table.IsScreenSizeTypeNull())
+                        if (!remoteDesktopRow.IsScreenSizeTypeNull())
                         {
-                            PelveNor.Common.RemoteDesktopCommon.SetObjectSetting("RemoteDesktopSettingForm_ScreenSizeType", Convert.ToString(table.ScreenSizeType));
+                            PelveNor.Common.RemoteDesktopCommon.SetObjectSetting("RemoteDesktopSettingForm_ScreenSizeType", Convert.ToString(remoteDesktopRow.ScreenSizeType));
                         }
-                        if (!table.IsWidthNull())
+                        if (!remoteDesktopRow.IsWidthNull())
                         {
-                            PelveNor.Common.RemoteDesktopCommon.SetObjectSetting("RemoteDesktopSettingForm_Width", Convert.ToString(table.Width));
+                            PelveNor.Common.RemoteDesktopCommon.SetObjectSetting("RemoteDesktopSettingForm_Width", Convert.ToString(remoteDesktopRow.Width));
                         }
-                        if (!table.IsHeightNull())
+                        if (!remoteDesktopRow.IsHeightNull())
                         {
-                            PelveNor.Common.RemoteDesktopCommon.SetObjectSetting("RemoteDesktopSettingForm_Height", Convert.ToString(table.Height));
+                            PelveNor.Common.RemoteDesktopCommon.SetObjectSetting("RemoteDesktopSettingForm_Height", Convert.ToString(remoteDesktopRow.Height));
                         }
-                        if (!table.IsIsSmartSizingNull())
+                        if (!remoteDesktopRow.IsIsSmartSizingNull())
                         {
-                            PelveNor.Common.RemoteDesktopCommon.SetObjectSetting("RemoteDesktopSettingForm_IsSmartSizing", Convert.ToString(table.IsSmartSizing));
+                            PelveNor.Common.RemoteDesktopCommon.SetObjectSetting("RemoteDesktopSettingForm_IsSmartSizing", Convert.ToString(remoteDesktopRow.IsSmartSizing));
                         }
-                        if (!table.IsColorNull())
+                        if (!remoteDesktopRow.IsColorNull())
                         {
-                            PelveNor.Common.RemoteDesktopCommon.SetObjectSetting("RemoteDesktopSettingForm_ScreenColorDeps", Convert.ToString(table.Color));
+                            PelveNor.Common.RemoteDesktopCommon.SetObjectSetting("RemoteDesktopSettingForm_ScreenColorDeps", Convert.ToString(remoteDesktopRow.Color));
                         }
                         // The dialog closes with OK only when a current row exists.
                         this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -532,10 +530,10 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
             var row = (DataRowView)this.bindingSourceSelected.Current;
             if (row != null)
             {
-                var table = (PelveNor.RemoteDesktop.SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)row.Row;
+                var remoteDesktopRow = (PelveNor.RemoteDesktop.SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)row.Row;
                 
                 // Reverts the row to its state at BeginEdit in OpenForm.
-                table.CancelEdit();
+                remoteDesktopRow.CancelEdit();
             }
             this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
