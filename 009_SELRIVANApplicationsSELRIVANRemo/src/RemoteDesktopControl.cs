@@ -169,22 +169,22 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
             // client, and that also passes this check.
             if (Connected <= 0)
             {
-                var lMBCRDPHelper = _MBCRDPHelper;
+                var client = _MBCRDPHelper;
 
-                if (lMBCRDPHelper != null)
+                if (client != null)
                 {
                     var lcontrol = panelControl;
 
-                    lMBCRDPHelper.Size = new System.Drawing.Size(lcontrol.Width, lcontrol.Height);
-                    lMBCRDPHelper.FullScreenTitle = row.IsNull("Name") ? String.Empty : row.Name;
+                    client.Size = new System.Drawing.Size(lcontrol.Width, lcontrol.Height);
+                    client.FullScreenTitle = row.IsNull("Name") ? String.Empty : row.Name;
 
                     if (row.IsServerNull() == false)
                     {
-                        lMBCRDPHelper.Server = row.Server;
+                        client.Server = row.Server;
                     }
                     if (row.IsUserNameNull() == false)
                     {
-                        lMBCRDPHelper.UserName = row.UserName;
+                        client.UserName = row.UserName;
                     }
                     try
                     {
@@ -192,17 +192,17 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                         // connect. The connection then goes ahead without a password.
                         if (row.IsCurrentPasswordNull() == false)
                         {
-                            lMBCRDPHelper.ClearTextPassword = row.CurrentPassword;
+                            client.ClearTextPassword = row.CurrentPassword;
                         }
                     }
                     catch { }
                     if (row.IsPortNull() == false)
                     {
-                        lMBCRDPHelper.RDPPort = row.Port;
+                        client.RDPPort = row.Port;
                     }
                     if (row.IsColorNull() == false)
                     {
-                        lMBCRDPHelper.ColorDepth = row.Color;
+                        client.ColorDepth = row.Color;
                     }
                     if (row.IsScreenSizeTypeNull() == false)
                     {
@@ -210,20 +210,20 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                         {
                             if (row.IsWidthNull() == false)
                             {
-                                lMBCRDPHelper.DesktopWidth = row.Width;
+                                client.DesktopWidth = row.Width;
                             }
                             if (row.IsHeightNull() == false)
                             {
-                                lMBCRDPHelper.DesktopHeight = row.Height;
+                                client.DesktopHeight = row.Height;
                             }
 
-                            lMBCRDPHelper.FullScreen = false;
+                            client.FullScreen = false;
 
                             // Saved smart sizing only applies until the user has toggled it
                             // through SetSmartSizing.
                             if (_isSmartSizingChanged == false && row.IsIsSmartSizingNull() == false)
                             {
-                                lMBCRDPHelper.SmartSizing = row.IsSmartSizing;
+                                client.SmartSizing = row.IsSmartSizing;
                             }
                         }
                         else if (row.ScreenSizeType == Convert.ToInt32(RemoteDesktopCommon.ScreenSizeEnum.FullScreen))
@@ -232,65 +232,65 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                             // GetCurrentScreen, not the size of the panel.
                             var current = GetCurrentScreen();
 
-                            lMBCRDPHelper.DesktopWidth = current.Bounds.Width;
-                            lMBCRDPHelper.DesktopHeight = current.Bounds.Height;
+                            client.DesktopWidth = current.Bounds.Width;
+                            client.DesktopHeight = current.Bounds.Height;
 
-                            lMBCRDPHelper.FullScreen = true;
+                            client.FullScreen = true;
                         }
                         else
                         {
                             // Any other size type uses the client's current size. The client was
                             // sized to the panel just above, so this matches the panel.
-                            lMBCRDPHelper.DesktopWidth = lMBCRDPHelper.Width;
-                            lMBCRDPHelper.DesktopHeight = lMBCRDPHelper.Height;
+                            client.DesktopWidth = client.Width;
+                            client.DesktopHeight = client.Height;
 
-                            lMBCRDPHelper.FullScreen = false;
+                            client.FullScreen = false;
                         }
                     }
                     else
                     {
-                        lMBCRDPHelper.DesktopWidth = lMBCRDPHelper.Width;
-                        lMBCRDPHelper.DesktopHeight = lMBCRDPHelper.Height;
+                        client.DesktopWidth = client.Width;
+                        client.DesktopHeight = client.Height;
 
                         if (_isSmartSizingChanged == false && row.IsIsSmartSizingNull() == false)
                         {
-                            lMBCRDPHelper.SmartSizing = row.IsSmartSizing;
+                            client.SmartSizing = row.IsSmartSizing;
                         }
 
-                        lMBCRDPHelper.FullScreen = false;
+                        client.FullScreen = false;
                     }
                     if (row.IsIsConsoleModeNull() == false)
                     {
-                        lMBCRDPHelper.ConnectToServerConsole = row.IsConsoleMode;
-                        lMBCRDPHelper.ConnectToAdministerServer = row.IsConsoleMode;
+                        client.ConnectToServerConsole = row.IsConsoleMode;
+                        client.ConnectToAdministerServer = row.IsConsoleMode;
                     }
                     if (row.IsRedirectDrivesNull() == false)
                     {
-                        lMBCRDPHelper.RedirectDrives = row.RedirectDrives;
+                        client.RedirectDrives = row.RedirectDrives;
                     }
                     if (row.IsRedirectPortsNull() == false)
                     {
-                        lMBCRDPHelper.RedirectPorts = row.RedirectPorts;
+                        client.RedirectPorts = row.RedirectPorts;
                     }
                     if (row.IsRedirectPrintersNull() == false)
                     {
-                        lMBCRDPHelper.RedirectPrinters = row.RedirectPrinters;
+                        client.RedirectPrinters = row.RedirectPrinters;
                     }
                     if (row.IsRedirectSmartCardsNull() == false)
                     {
-                        lMBCRDPHelper.RedirectSmartCards = row.RedirectSmartCards;
+                        client.RedirectSmartCards = row.RedirectSmartCards;
                     }
                     if (row.IsRedirectClipboardNull() == false)
                     {
-                        lMBCRDPHelper.RedirectClipboard = row.RedirectClipboard;
+                        client.RedirectClipboard = row.RedirectClipboard;
                     }
                     if (row.IsAudioRedirectionModeNull() == false)
                     {
-                        lMBCRDPHelper.AudioRedirectionMode = Convert.ToUInt32(row.AudioRedirectionMode);
+                        client.AudioRedirectionMode = Convert.ToUInt32(row.AudioRedirectionMode);
                     }
                     if (row.IsConnectionTypeNull() == false)
                     {
-                        lMBCRDPHelper.connectionType = row.ConnectionType;
+                        client.connectionType = row.ConnectionType;
                     }
 
                     // Flags start at 0. Every feature whose row value is null ends up in its
@@ -346,55 +346,55 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                     {
                         performanceFlags = performanceFlags | (Int32)PerformanceTypeEnum.EnableAero;
                     }
-                    lMBCRDPHelper.PerformanceFlags = performanceFlags;
+                    client.PerformanceFlags = performanceFlags;
 
                     //// Performance
 
                     if (row.IsEnableBitmapCachePersistenableNull() || (row.IsEnableBitmapCachePersistenableNull() == false && row.EnableBitmapCachePersistenable == false))
                     {
-                        lMBCRDPHelper.BitmapPersistence = 0;
+                        client.BitmapPersistence = 0;
                     }
                     else
                     {
-                        lMBCRDPHelper.BitmapPersistence = 1;
+                        client.BitmapPersistence = 1;
                     }
 
                     // Drive info is only touched when the client reports support for it. When
                     // supported, a null row value clears any earlier value.
-                    if (lMBCRDPHelper.IsSupportedRedirectDriveInfo)
+                    if (client.IsSupportedRedirectDriveInfo)
                     {
                         if (row.IsRedirectDriveInfoNull() == false)
                         {
-                            lMBCRDPHelper.RedirectDriveInfo = row.RedirectDriveInfo;
+                            client.RedirectDriveInfo = row.RedirectDriveInfo;
                         }
                         else
                         {
-                            lMBCRDPHelper.RedirectDriveInfo = null;
+                            client.RedirectDriveInfo = null;
                         }
                     }
 
                     if (row.IsEnableCredSspSupportNull() == false)
                     {
-                        lMBCRDPHelper.EnableCredSspSupport = row.EnableCredSspSupport;
+                        client.EnableCredSspSupport = row.EnableCredSspSupport;
                     }
 
                     string pluginDlls = string.Empty;
                     // The list is split from an empty string. Each entry is used only if the file
                     // exists, and PluginDlls is left unchanged when none do.
                     string[] files = SELRIVANCommon.SplitCommaCSV("");
-                    string lstr;
+                    string fullPath;
                     foreach (string file in files)
                     {
-                        lstr = SELRIVANCommon.GetFullPath(file);
+                        fullPath = SELRIVANCommon.GetFullPath(file);
 
-                        if (SELRIVANFileCommon.ExistFile(lstr))
+                        if (SELRIVANFileCommon.ExistFile(fullPath))
                         {
-                            pluginDlls = SELRIVANCommon.SetComma(pluginDlls, lstr);
+                            pluginDlls = SELRIVANCommon.SetComma(pluginDlls, fullPath);
                         }
                     }
                     if (string.IsNullOrEmpty(pluginDlls) == false)
                     {
-                        lMBCRDPHelper.PluginDlls = pluginDlls;
+                        client.PluginDlls = pluginDlls;
                     }
 
                     // Stored so that EndChangeParentForm can connect again with the same row.
@@ -402,12 +402,12 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
 
                     // All properties must be applied before Connect, because they are read at
                     // connect time.
-                    lMBCRDPHelper.Update();
+                    client.Update();
 
-                    lMBCRDPHelper.Connect();
+                    client.Connect();
 
-                    lMBCRDPHelper.BringToFront();
-                    lMBCRDPHelper.Visible = true;
+                    client.BringToFront();
+                    client.Visible = true;
                 }
             }
         }
