@@ -239,7 +239,6 @@ namespace DevExpress.XtraEditors
             {
                 box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
                 box.PasswordChar = Properties.PasswordChar;
-                box.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
             }
         }
     }

@@ -47,7 +47,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private int maxLength;
         private char passwordChar;
-        private bool useSystemPasswordChar;
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength
         {
@@ -59,11 +58,7 @@ namespace DevExpress.XtraEditors.Repository
             get { return passwordChar; }
             set { Set(ref passwordChar, value); }
         }
-        public bool UseSystemPasswordChar
-        {
-            get { return useSystemPasswordChar; }
-            set { Set(ref useSystemPasswordChar, value); }
-        }
+        public bool UseSystemPasswordChar { get; set; }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
