@@ -214,13 +214,12 @@ namespace SELRIVAN.Commons.ElreVel.Commons
             if (fileCommon == null)
             {
                 File.Delete(fileName);
+                result = true;
             }
             else
             {
                 result = fileCommon.DeleteFile(fileName);
             }
-
-            result = true;
 
             return (result);
         }
@@ -240,13 +239,12 @@ namespace SELRIVAN.Commons.ElreVel.Commons
             if (fileCommon == null)
             {
                 Directory.Delete(path, withSubDirectory);
+                result = true;
             }
             else
             {
                 result = fileCommon.DeleteDirectory(path, withSubDirectory);
             }
-
-            result = true;
 
             return (result);
         }
@@ -339,13 +337,12 @@ namespace SELRIVAN.Commons.ElreVel.Commons
                 // File.Copy takes an overwrite flag, so failIfExists is inverted here while the
                 // implementation receives it as is.
                 File.Copy(sourcePath, destPath, !failIfExists);
+                result = true;
             }
             else
             {
                 result = fileCommon.CopyFile(sourcePath, destPath, failIfExists);
             }
-
-            result = true;
 
             return (result);
         }
@@ -367,13 +364,12 @@ namespace SELRIVAN.Commons.ElreVel.Commons
             if (fileCommon == null)
             {
                 File.Move(fileName, newFileName);
+                result = true;
             }
             else
             {
                 result = fileCommon.MoveFile(fileName, newFileName);
             }
-
-            result = true;
 
             return (result);
         }
@@ -394,13 +390,12 @@ namespace SELRIVAN.Commons.ElreVel.Commons
             if (fileCommon == null)
             {
                 Directory.Move(directoryName, newDirectoryName);
+                result = true;
             }
             else
             {
                 result = fileCommon.MoveDirectory(directoryName, newDirectoryName);
             }
-
-            result = true;
 
             return (result);
         }
