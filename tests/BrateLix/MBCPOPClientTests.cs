@@ -63,6 +63,29 @@ namespace SELRIVANRemoteDesktop.Tests.BrateLix
             }
         }
 
+        [Fact]
+        public void AServerThatNeverAnswersEndsInTheReadTimeout()
+        {
+            // the listener takes the connection but sends no greeting
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                using (MBCPOPClient client = new MBCPOPClient())
+                {
+                    client.Server = "127.0.0.1";
+                    client.Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                    client.Timeout = 500;
+
+                    Assert.Throws<IOException>(() => client.GetMessageCount());
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
         /// <summary>
         /// A one-shot POP3 server holding one message; TOP n 0 gives its headers, RETR n all of it.
         /// </summary>

@@ -1502,8 +1502,8 @@ namespace SELRIVAN.Commons.BrateLix.POP
         /// </returns>
         public string GetResponseData(bool readAllData, Encoding encoding)
         {
-            // Stays null when there is no stream, and also when any read error is swallowed by the
-            // catch below. Callers receive null in those cases, not an empty string.
+            // Stays null when there is no stream. A read error, such as a timeout, is passed on to
+            // the caller.
             string   responseData   = null;
             Stream   stream         = _Stream;
 
@@ -1559,7 +1559,8 @@ namespace SELRIVAN.Commons.BrateLix.POP
                 }
                 catch
                 {
-                    // 受信異常は無視する
+                    // 受信異常は呼び出し元に投げる
+                    throw;
                 }
             }
 
