@@ -434,9 +434,6 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
             {
                 if (this.IsValid(true))
                 {
-                    // Pushes pending editor values into the row before it is read below; after the
-                    // checks, so that a refused new row is not committed and Cancel still drops it.
-                    this.bindingSourceSelected.EndEdit();
                     foreach (var ctl in this.Controls)
                     {
                         if (ctl is SELRIVAN.Commons.BrilaNor.Interfaces.IMBCReadableControl)
@@ -445,6 +442,9 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                             c.EndEditControl();
                         }
                     }
+                    // Pushes pending editor values into the row before it is read below; after the
+                    // checks, so that a refused new row is not committed and Cancel still drops it.
+                    this.bindingSourceSelected.EndEdit();
                     var row = (DataRowView)this.bindingSourceSelected.Current;
                     if (row != null)
                     {
@@ -511,6 +511,12 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                     var row = (DataRowView)this.bindingSourceSelected.Current;
                     if (row != null)
                     {
+                        var remoteDesktopRow = (PelveNor.RemoteDesktop.SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)row.Row;
+                        // As on OK, a blank password field keeps the stored one.
+                        if (!string.IsNullOrEmpty(this._PreviousPassword) && (remoteDesktopRow.IsPassword2Null() || string.IsNullOrEmpty(remoteDesktopRow.Password2)))
+                        {
+                            remoteDesktopRow.Password2 = this._PreviousPassword;
+                        }
                         var codes = new Hashtable();
                         codes["DataRow"] = row.Row;
                         this._ReturnCodes = codes;

@@ -403,7 +403,7 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
         [Fact]
         public void TheTemporaryButtonOpensASessionTabForAServerWithoutAName()
         {
-            Start(Host("server1", null, "127.0.0.1"));
+            Start(Host("server1", null, "127.0.0.1", "pw-1"));
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             _Probe.Post(main => Click(main, "barNew_ItemClick"));
@@ -421,6 +421,17 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             // a host focused afterwards can be edited and deleted again
             Focus("server1");
             Assert.Equal(new[] { true, true }, _Probe.Run(main => new[] { "barEdit", "barDelete" }.Select(name => ((DevExpress.XtraBars.BarItem)typeof(MainForm).GetField(name, Private).GetValue(main)).Enabled).ToArray()));
+
+            // the button in an existing host's dialog, its password field left blank, keeps the stored password
+            _Probe.Post(main => Click(main, "barEdit_ItemClick"));
+            WaitForForm(SettingForm);
+            Submit(SettingForm, "buttonTemporary");
+            Thread.Sleep(500);
+            if (_Probe.Run((main, a) => MessageText(), null) != null)
+            {
+                Answer(DialogResult.OK);
+            }
+            Assert.Equal(new[] { "127.0.0.1", "alice", "pw-1", null }, Row("server1"));
         }
 
         [Fact]
