@@ -183,9 +183,6 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop
             {
                 if (this.IsValid(true))
                 {
-                    // Commits the editors' values into the row before it is read and returned.
-                    this.bindingSourceSelected.EndEdit();
-
                     //入力コントロール編集終了
                     foreach (Object obj in this.Controls)
                     {
@@ -195,6 +192,9 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.RemoteDesktop
                             read.EndEditControl();
                         }
                     }
+
+                    // Commits the editors' values into the row before it is read and returned.
+                    this.bindingSourceSelected.EndEdit();
 
                     //編集対象の現在の行データを返却値に設定
                     DataRowView rowView = (DataRowView)this.bindingSourceSelected.Current;
