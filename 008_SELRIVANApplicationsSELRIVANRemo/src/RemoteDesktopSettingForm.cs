@@ -81,6 +81,10 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                 if (cur != null)
                 {
                     SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow row = (SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)cur.Row;
+                    // BeginEdit is called on the current row before the password is cleared, so
+                    // that buttonCancel_Click can roll back every change with CancelEdit, the
+                    // password included. This holds for a newly added row as well as an existing one.
+                    row.BeginEdit();
                     if (!row.IsPassword2Null())
                     {
                         this._PreviousPassword = row.Password2;
@@ -89,10 +93,6 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                         // buttonOK_Click puts it back when the user leaves the field empty.
                         row.SetPassword2Null();
                     }
-                    // BeginEdit is called on the current row so that buttonCancel_Click can roll
-                    // back every bound change with CancelEdit. This holds for a newly added row as
-                    // well as an existing one.
-                    row.BeginEdit();
                 }
                 // ResetBindings(false) refreshes only the values, not the schema, so the controls
                 // show the row after Password2 has been cleared and the defaults have been set.
@@ -426,11 +426,6 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
         {
             try
             {
-                // EndEdit runs before validation so that the editor values are pushed into the row
-                // first. A failed validation therefore still leaves the edits committed to the
-                // binding source.
-                this.bindingSourceSelected.EndEdit();
-
                 if (this.IsValid(true))
                 {
                     foreach (Object obj in this.Controls)
@@ -441,6 +436,10 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                             readControl.EndEditControl();
                         }
                     }
+
+                    // EndEdit runs after validation, so a refused edit is not committed and
+                    // buttonCancel_Click can still roll it back.
+                    this.bindingSourceSelected.EndEdit();
 
                     var cur = (DataRowView)this.bindingSourceSelected.Current;
                     if (cur != null)
@@ -502,6 +501,12 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.SELRIVANRemoteDesktopContr
                     var cur = (DataRowView)this.bindingSourceSelected.Current;
                     if (cur != null)
                     {
+                        SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow row = (SELRIVANRemoteDesktopDataSet.RemoteDesktopTableRow)cur.Row;
+                        // As on OK, a blank password field keeps the stored one.
+                        if (!string.IsNullOrEmpty(this._PreviousPassword) && (row.IsPassword2Null() || string.IsNullOrEmpty(row.Password2)))
+                        {
+                            row.Password2 = this._PreviousPassword;
+                        }
                         Hashtable returnValues = new Hashtable();
                         // A temporary connection returns an empty table, not the row, and
                         // DialogResult.Yes tells it apart from a saved edit.
