@@ -618,6 +618,22 @@ namespace SELRIVANRemoteDesktop.Tests.SELRIVANRemoteDesktop
             // the password does not decrypt (a wrong key may, rarely, pass the padding check and give other text)
             Assert.NotEqual("pw-1", Row("server1")[2]);
             Assert.Equal("127.0.0.1", Row("server1")[0]);
+
+            // Save with the file open writes that file under its own password and leaves the default file as it was
+            string defaultFile = SettingFile;
+            _Probe.Post(main => Click(main, "barOpen_ItemClick"));
+            ChooseFileAndPassword("openFileDialog1", export, "file-pw");
+            NoMessage();
+            Focus("server2");
+            _Probe.Post(main => Click(main, "barDelete_ItemClick"));
+            Answer(DialogResult.Yes);
+            Do(main => Click(main, "barSave_ItemClick"));
+            Assert.Equal(defaultFile, SettingFile);
+            _Probe.Post(main => Click(main, "barOpen_ItemClick"));
+            ChooseFileAndPassword("openFileDialog1", export, "file-pw");
+            NoMessage();
+            Assert.Equal(new[] { "office", "office/server1" }, Tree.OrderBy(path => path));
+            Assert.Equal("pw-1", Row("server1")[2]);
         }
     }
 }

@@ -792,10 +792,18 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
         {
             try
             {
-                // Always writes the default settings path, even while a different file is opened,
-                // and ChangeSettings is not cleared.
-                string path = RemoteDesktopCommon.GetSettingFilePath();
-                RemoteDesktopCommon.SaveSetting(path);
+                // Writes the opened settings file under the password it was opened with, or the
+                // default settings path when no file is opened, and clears ChangeSettings.
+                if (String.IsNullOrEmpty(RemoteDesktopCommon.CurrentSettingFilePath))
+                {
+                    string path = RemoteDesktopCommon.GetSettingFilePath();
+                    RemoteDesktopCommon.SaveSetting(path);
+                }
+                else
+                {
+                    RemoteDesktopCommon.SaveSetting(RemoteDesktopCommon.CurrentSettingFilePath, _CurrentSettingFilePassword);
+                }
+                ChangeSettings = false;
             }
             catch (Exception ex)
             {
@@ -835,6 +843,7 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
                             // exception. From then on, edits set ChangeSettings instead of saving
                             // the default file at once.
                             RemoteDesktopCommon.CurrentSettingFilePath = path;
+                            _CurrentSettingFilePassword = password;
                         }
                     }
                 }

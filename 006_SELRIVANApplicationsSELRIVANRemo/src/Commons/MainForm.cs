@@ -38,6 +38,10 @@ namespace SELRIVAN.Applications.SELRIVANRemoteDesktop.IxneNo.Commons
         /// sets it after a host is added and clears it once the list has been saved.
         /// </summary>
         private bool _ChangeSettings;
+        /// <summary>
+        /// The password that the opened settings file was loaded with; barSave writes the file under it.
+        /// </summary>
+        private string _CurrentSettingFilePassword;
         private string _DefaultToolBarXML;
         private string _DefaultDockingXML;
         private Form _LastActivatedForm;
